@@ -1,5 +1,3 @@
-using dorrevan.getdate;
-using dorrevan.resources;
 using Microsoft.SqlServer.Server;
 using Newtonsoft.Json;
 using System;

@@ -1,5 +1,4 @@
 using com.ky.drarorix.bo;
-using dorrevan.util;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
