@@ -154,11 +154,11 @@ namespace dorrevan
         {
             if (isCar && Config.DisplayCar != 1)
             {
-                sql += "and baopanLast=" + (Config.DisplayCar == 2 ? "-1" : "0");
+                sql += " and baopanLast=" + (Config.DisplayCar == 2 ? "-1" : "0");
             }
             else if (!isCar && Config.DisplayShip != 1)
             {
-                sql += "and baopanLast=" + (Config.DisplayShip == 2 ? "-1" : "0");
+                sql += " and baopanLast=" + (Config.DisplayShip == 2 ? "-1" : "0");
             }
             return sql;
         }
