@@ -515,7 +515,7 @@ namespace dorrevan
         private void selectData(bool blCar)
         {
             string condition = 查询框toolStripTextBox.Text.Replace(" ", "");
-            if (!DAO.v(condition))
+            if (DAO.v(condition))
             {
                 lblStatus.Text = "查询类容含有非法字符!!";
                 lblStatus.ForeColor = Color.Red;

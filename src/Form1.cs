@@ -319,9 +319,8 @@ namespace dorrevan
             if (saveFileDialog1.FileName != "")
             {
                 String path = saveFileDialog1.FileName;
-                // Remembers the folder of the chosen file for the next dialog. A path without a
-                // backslash would make Substring throw.
-                Config.UserPath = path.Substring(0, path.LastIndexOf('\\'));
+                // Remembers the folder of the chosen file for the next dialog.
+                Config.UserPath = Path.GetDirectoryName(path);
                 // The flag picks the export: 1 is the filing file, 3 the spreadsheet, 4 text, and
                 // 2 a direct copy of the database file. Only the copy runs on the UI thread.
                 if (saveFileFlag == 1)
@@ -482,7 +481,7 @@ namespace dorrevan
         {
             BaopanFileLog l = new BaopanFileLog();
             // Only the file name without its folder goes into the log.
-            l.FileName = saveFileDialog1.FileName.Substring(saveFileDialog1.FileName.LastIndexOf("\\") + 1);
+            l.FileName = Path.GetFileName(saveFileDialog1.FileName);
             l.Uuid = Config.Uuid;
             l.CreateTime = Config.NowTime;
             l.CreateYear = l.CreateTime.Year;
