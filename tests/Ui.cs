@@ -20,15 +20,20 @@ namespace dorrevan.Tests
 
         public ProgramFolder()
         {
-            if (!File.Exists(Path.Combine(Application.StartupPath, placed[0])))
+            if (separate())
             {
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, placed[0]), Path.Combine(Application.StartupPath, placed[0]));
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, placed[0]), Path.Combine(Application.StartupPath, placed[0]), true);
             }
+        }
+
+        private static bool separate()
+        {
+            return Path.GetFullPath(Application.StartupPath).TrimEnd('/') != Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory).TrimEnd('/');
         }
 
         public void Dispose()
         {
-            if (Path.GetFullPath(Application.StartupPath).TrimEnd('/') != Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory).TrimEnd('/'))
+            if (separate())
             {
                 foreach (string name in placed)
                 {
