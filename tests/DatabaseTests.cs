@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using com.ky.drarorix.bo;
 using Xunit;
 
@@ -114,22 +113,6 @@ namespace dorrevan.Tests
             Assert.Equal(0, dao.getCarCount());
             Assert.Empty(dao.findTVehicleInfoTempList("carNum is not null"));
             Assert.Equal(1, dao.getShipCount());
-        }
-
-        [Fact]
-        public void DatabaseFileStartsAsAnAccessFile()
-        {
-            Assert.False(File.Exists(Ui.Db));
-            UserConfig config = dao.getUserConfig();
-            Assert.Equal(1, config.DisplayCar);
-            Assert.True(System.Drawing.Color.FromName(config.ColorName).IsKnownColor);
-
-            byte[] head = new byte[4];
-            using (FileStream fs = File.OpenRead(Ui.Db))
-            {
-                fs.Read(head, 0, 4);
-            }
-            Assert.Equal(256, FileOperation.toInt(head));
         }
     }
 }

@@ -4,18 +4,17 @@ using Xunit;
 namespace dorrevan.Tests
 {
     [Collection("program")]
-    public class SmokeTests
+    public class AboutTests
     {
         [Fact]
-        public void StartsAndAboutAnswers()
+        public void AboutShowsTheVersion()
         {
-            Form1 form = Ui.NewForm();
             using (Answer a = new Answer(DialogResult.OK))
+            using (Form1 form = Ui.NewForm())
             {
                 Ui.Click(form, "关于本软件AToolStripMenuItem_Click");
                 Assert.Contains("1.0.0.0", a.Texts[0]);
             }
-            System.Console.WriteLine(Application.StartupPath);
         }
     }
 }
