@@ -54,19 +54,14 @@ namespace dorrevan.Tests
     /// </summary>
     static class Ui
     {
-        public static string Db => Path.Combine(Application.StartupPath, "dorrevan.accdb");
-
         public static void FreshDb()
         {
-            File.Delete(Db);
+            File.Delete(Path.Combine(Application.StartupPath, "dorrevan.accdb"));
         }
 
-        public static Form1 NewForm(bool freshDb = true)
+        public static Form1 NewForm()
         {
-            if (freshDb)
-            {
-                FreshDb();
-            }
+            FreshDb();
             Config.DisplayCar = Config.DisplayShip = 1;
             Form1 form = new Form1();
             form.Show();
