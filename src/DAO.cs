@@ -340,21 +340,28 @@ namespace dorrevan
         {
             if (bf != null)
             {
-                string list = bf.CarList != "" ? bf.CarList : bf.ShipList;
-                int i = list.IndexOf("(") + 1;
-                int leng = list.IndexOf(")") - i;
-                // 车辆ID或船舶ID
-                string dlist = list.Substring(i, leng);
-                string[] wheres = dlist.Split(',');
-                List<string> sqlWherelist = getUpdateSqls(wheres);
-                int baopanLast = baopanIsOK ? -1 : 0;
-                string sql = "update TVehicleInfoTemp set baopanLast = " + baopanLast + " where isDelete = 0 and id in(";
-                conn.Open();
-                foreach (string where in sqlWherelist)
+                // 车辆和船舶同在一张表，两个列表都更新，空列表跳过
+                foreach (string list in new string[] { bf.CarList, bf.ShipList })
                 {
-                    batchUpdate(sql + where + ")");
+                    if (list == "")
+                    {
+                        continue;
+                    }
+                    int i = list.IndexOf("(") + 1;
+                    int leng = list.IndexOf(")") - i;
+                    // 车辆ID或船舶ID
+                    string dlist = list.Substring(i, leng);
+                    string[] wheres = dlist.Split(',');
+                    List<string> sqlWherelist = getUpdateSqls(wheres);
+                    int baopanLast = baopanIsOK ? -1 : 0;
+                    string sql = "update TVehicleInfoTemp set baopanLast = " + baopanLast + " where isDelete = 0 and id in(";
+                    conn.Open();
+                    foreach (string where in sqlWherelist)
+                    {
+                        batchUpdate(sql + where + ")");
+                    }
+                    conn.Close();
                 }
-                conn.Close();
             }
             else
             {

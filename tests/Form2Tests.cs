@@ -10,7 +10,7 @@ namespace dorrevan.Tests
     public class Form2Tests
     {
         [Fact]
-        public void FilingMarkedSuccessfulGivesItsCarsTheFiledFlag()
+        public void FilingMarkedSuccessfulGivesItsCarsAndShipsTheFiledFlag()
         {
             using (new Answer())
             using (Form1 form = Ui.NewForm())
@@ -29,6 +29,8 @@ namespace dorrevan.Tests
                 Assert.Equal("是", logs[4, 0].Value);
                 TVehicleInfoTemp car = Assert.Single(new DAO().findTVehicleInfoTempList("carNum is not null"));
                 Assert.True(car.BaopanLast);
+                // the ship of the same filing too
+                Assert.True(Assert.Single(new DAO().findTVehicleInfoTempList("shipName is not null")).BaopanLast);
 
                 // the log's records in the main list
                 Ui.Click(form2, "btnMingxi_Click");
