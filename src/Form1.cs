@@ -26,9 +26,8 @@ namespace dorrevan
                 }
                 else
                 {
-                    // Only asks for confirmation while the export thread is running and a close
-                    // message is set; otherwise the form closes without saving the user config on
-                    // this path.
+                    // Asks for confirmation while the export thread is running and a close message
+                    // is set; a close that goes ahead saves the user config.
                     if (thCreateFile != null && thCreateFile.ThreadState == ThreadState.Running && closeMessage != "")
                     {
                         DialogResult dialogResult = MessageBox.Show(closeMessage + ",确定要退出吗?", "确认", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -45,6 +44,10 @@ namespace dorrevan
                             e.Cancel = true;
                         }
 
+                    }
+                    else
+                    {
+                        dao.updateUserConfig();
                     }
                 }
             }

@@ -263,9 +263,10 @@ namespace dorrevan.Tests
                 Config.DisplayCar = 1;
                 Assert.Equal(1, dao.getCarCount());
 
-                // settings are written back when the window is closed by the system
+                // settings are written back when the user closes the window
                 Config.DisplayCar = 0;
-                Ui.Call(form, "Form1_FormClosing", form, new FormClosingEventArgs(CloseReason.WindowsShutDown, false));
+                Ui.Click(form, "退出XToolStripMenuItem_Click");
+                Assert.True(form.IsDisposed);
                 UserConfig config = dao.getUserConfig();
                 Assert.Equal("Red", config.ColorName);
                 Assert.Equal(0, config.DisplayCar);
