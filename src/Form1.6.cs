@@ -118,7 +118,6 @@ namespace dorrevan
                 thWait = null;
                 Invoke(new MyDelegateBool(loadListMessage), true);
             });
-            thCreateFile.IsBackground = true;
             thWait = thCreateFile;
             thCreateFile.Start();
         }

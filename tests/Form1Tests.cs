@@ -274,6 +274,23 @@ namespace dorrevan.Tests
         }
 
         [Fact]
+        public void UserCloseDuringAnExportAsksAndNoLetsItFinish()
+        {
+            using (Answer a = new Answer(DialogResult.No))
+            using (Form1 form = Ui.NewForm())
+            {
+                List<TVehicleInfoTemp> cars = new List<TVehicleInfoTemp>();
+                for (int i = 10000; i < 10300; i++) cars.Add(DatabaseTests.Car("粤A" + i));
+                new DAO().adds(cars);
+                Ui.ShowTab(form, 2);
+                Ui.TickAll(form, 1);
+                Ui.SaveAs(form, 3, Path.Combine(Path.GetTempPath(), "closing.xlsx"), () => Ui.Click(form, "退出XToolStripMenuItem_Click"));
+                Assert.Equal(new List<string> { "正在导出文件,确定要退出吗?", "导出成功!" }, a.Texts);
+                Assert.True(form.Visible);
+            }
+        }
+
+        [Fact]
         public void SearchFindsByPlate()
         {
             using (new Answer())

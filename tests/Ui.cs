@@ -90,13 +90,15 @@ namespace dorrevan.Tests
         }
 
         /// <summary>
-        /// Picks a file in the save dialog for the export that flag names, and waits for its thread.
+        /// Picks a file in the save dialog for the export that flag names, runs whileRunning, and
+        /// waits for its thread.
         /// </summary>
-        public static void SaveAs(Form1 form, int flag, string path)
+        public static void SaveAs(Form1 form, int flag, string path, Action whileRunning = null)
         {
             form.GetType().GetField("saveFileFlag", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, flag);
             Get<SaveFileDialog>(form, "saveFileDialog1").FileName = path;
             Call(form, "saveFileDialog1_FileOk", null, new System.ComponentModel.CancelEventArgs());
+            whileRunning?.Invoke();
             Thread thread = Get<Thread>(form, "thCreateFile");
             while (flag != 2 && thread.IsAlive)
             {
