@@ -340,6 +340,9 @@ namespace dorrevan
         {
             if (bf != null)
             {
+                int baopanLast = baopanIsOK ? -1 : 0;
+                string sql = "update TVehicleInfoTemp set baopanLast = " + baopanLast + " where isDelete = 0 and id in(";
+                conn.Open();
                 // 车辆和船舶同在一张表，两个列表都更新，空列表跳过
                 foreach (string list in new string[] { bf.CarList, bf.ShipList })
                 {
@@ -353,15 +356,12 @@ namespace dorrevan
                     string dlist = list.Substring(i, leng);
                     string[] wheres = dlist.Split(',');
                     List<string> sqlWherelist = getUpdateSqls(wheres);
-                    int baopanLast = baopanIsOK ? -1 : 0;
-                    string sql = "update TVehicleInfoTemp set baopanLast = " + baopanLast + " where isDelete = 0 and id in(";
-                    conn.Open();
                     foreach (string where in sqlWherelist)
                     {
                         batchUpdate(sql + where + ")");
                     }
-                    conn.Close();
                 }
+                conn.Close();
             }
             else
             {
