@@ -141,11 +141,11 @@ namespace dorrevan
             if (blAdd)
             {
                 return "insert into TVehicleTaxpayer(payerCode, payerName, contactTel, payerCodeOld) values('" + 
-                    f(p.PayerCode) + "','" + f(p.PayerName) + "','" + q(p.ContactTel) + "','" + q(p.PayerCodeOld) + "')";
+                    q(p.PayerCode) + "','" + q(p.PayerName) + "','" + q(p.ContactTel) + "','" + q(p.PayerCodeOld) + "')";
             }
             else
             {
-                return "update TVehicleTaxpayer set payerCode='" + f(p.PayerCode) + "', payerName='" + f(p.PayerName) +
+                return "update TVehicleTaxpayer set payerCode='" + q(p.PayerCode) + "', payerName='" + q(p.PayerName) +
                     "', contactTel='" + q(p.ContactTel) + "', payerCodeOld='" + q(p.PayerCodeOld) + "'"; 
             }
         }
@@ -192,22 +192,22 @@ namespace dorrevan
         {
             string sqlt = "insert into TVehicleInfoTemp(createTime, carNum, engineNum, frameNum, carType, fuelType, passPeocount, totalMass, passMass, emptyMass, displacement, useName, userPhoneTel, useNature, gainDate, remark)";
             string sqlv = "values(";
-            sqlv += "'" + f(v.CreateTime) + "',";
-            sqlv += "'" + f(v.CarNum) + "',";
-            sqlv += "'" + f(v.EngineNum) + "',";
-            sqlv += "'" + f(v.FrameNum) + "',";
-            sqlv += "'" + f(v.CarType) + "',";
-            sqlv += "'" + f(v.FuelType) + "',";
+            sqlv += "'" + q(v.CreateTime) + "',";
+            sqlv += "'" + q(v.CarNum) + "',";
+            sqlv += "'" + q(v.EngineNum) + "',";
+            sqlv += "'" + q(v.FrameNum) + "',";
+            sqlv += "'" + q(v.CarType) + "',";
+            sqlv += "'" + q(v.FuelType) + "',";
             sqlv += v.PassPeocount + ",";
             sqlv += v.TotalMass + ",";
             sqlv += v.PassMass + ",";
             sqlv += v.EmptyMass + ",";
             sqlv += v.Displacement + ",";
-            sqlv += "'" + f(v.UseName) + "',";
-            sqlv += "'" + f(v.UserPhoneTel) + "',";
-            sqlv += "'" + f(v.UseNature) + "',";
+            sqlv += "'" + q(v.UseName) + "',";
+            sqlv += "'" + q(v.UserPhoneTel) + "',";
+            sqlv += "'" + q(v.UseNature) + "',";
             sqlv += "'" + v.GainDate + "',";
-            sqlv += "'" + f(v.Remark) + "')";
+            sqlv += "'" + q(v.Remark) + "')";
             return sqlt + sqlv;
         }
 
@@ -216,19 +216,19 @@ namespace dorrevan
             string sqlt = "insert into TVehicleInfoTemp(createTime, shipName, shipPort, shipNum, shipType, netTonnage, totalTonnage, power, len, useName, userPhoneTel, rebuildDate, gainDate, remark)";
             string sqlv = "values(";
             sqlv += "'" + v.CreateTime + "',";
-            sqlv += "'" + f(v.ShipName) + "',";
-            sqlv += "'" + f(v.ShipPort) + "',";
-            sqlv += "'" + f(v.ShipNum) + "',";
-            sqlv += "'" + f(v.ShipType) + "',";
+            sqlv += "'" + q(v.ShipName) + "',";
+            sqlv += "'" + q(v.ShipPort) + "',";
+            sqlv += "'" + q(v.ShipNum) + "',";
+            sqlv += "'" + q(v.ShipType) + "',";
             sqlv += v.NetTonnage + ",";
             sqlv += v.TotalTonnage + ",";
             sqlv += v.Power + ",";
             sqlv += v.Len + ",";
-            sqlv += "'" + f(v.UseName) + "',";
-            sqlv += "'" + f(v.UserPhoneTel) + "',";
+            sqlv += "'" + q(v.UseName) + "',";
+            sqlv += "'" + q(v.UserPhoneTel) + "',";
             sqlv += "'" + v.RebuildDate + "',";
             sqlv += "'" + v.GainDate + "',";
-            sqlv += "'" + f(v.Remark) + "')";
+            sqlv += "'" + q(v.Remark) + "')";
             return sqlt + sqlv;
         }
 
@@ -237,21 +237,21 @@ namespace dorrevan
             string sqlu = "update TVehicleInfoTemp set";
             string sqlw = " ";
             sqlw += "createTime = '" + v.CreateTime + "',";
-            sqlw += "carNum = '" + f(v.CarNum) + "',";
-            sqlw += "engineNum = '" + f(v.EngineNum) + "',";
-            sqlw += "frameNum = '" + f(v.FrameNum) + "',";
-            sqlw += "carType = '" + f(v.CarType) + "',";
-            sqlw += "fuelType = '" + f(v.FuelType) + "',";
+            sqlw += "carNum = '" + q(v.CarNum) + "',";
+            sqlw += "engineNum = '" + q(v.EngineNum) + "',";
+            sqlw += "frameNum = '" + q(v.FrameNum) + "',";
+            sqlw += "carType = '" + q(v.CarType) + "',";
+            sqlw += "fuelType = '" + q(v.FuelType) + "',";
             sqlw += "passPeocount = " + v.PassPeocount + ",";
             sqlw += "totalMass = " + v.TotalMass + ",";
             sqlw += "passMass = " + v.PassMass + ",";
             sqlw += "emptyMass = " + v.EmptyMass + ",";
             sqlw += "displacement = " + v.Displacement + ",";
-            sqlw += "useName = '" + f(v.UseName) + "',";
-            sqlw += "userPhoneTel = '" + f(v.UserPhoneTel) + "',";
-            sqlw += "useNature = '" + f(v.UseNature) + "',";
+            sqlw += "useName = '" + q(v.UseName) + "',";
+            sqlw += "userPhoneTel = '" + q(v.UserPhoneTel) + "',";
+            sqlw += "useNature = '" + q(v.UseNature) + "',";
             sqlw += "gainDate = '" + v.GainDate + "',";
-            sqlw += "remark = '" + f(v.Remark) + "'";
+            sqlw += "remark = '" + q(v.Remark) + "'";
             sqlw += " where isDelete = 0 and id =" + v.Id;
             return sqlu + sqlw;
         }
@@ -261,19 +261,19 @@ namespace dorrevan
             string sqlu = "update TVehicleInfoTemp set";
             string sqlw = " ";
             sqlw += "createTime = '" + v.CreateTime + "',";
-            sqlw += "shipName = '" + f(v.ShipName) + "',";
-            sqlw += "shipPort = '" + f(v.ShipPort) + "',";
-            sqlw += "shipNum = '" + f(v.ShipNum) + "',";
-            sqlw += "shipType = '" + f(v.ShipType) + "',";
+            sqlw += "shipName = '" + q(v.ShipName) + "',";
+            sqlw += "shipPort = '" + q(v.ShipPort) + "',";
+            sqlw += "shipNum = '" + q(v.ShipNum) + "',";
+            sqlw += "shipType = '" + q(v.ShipType) + "',";
             sqlw += "netTonnage = " + v.NetTonnage + ",";
             sqlw += "totalTonnage = " + v.TotalTonnage + ",";
             sqlw += "power = " + v.Power + ",";
             sqlw += "len = " + v.Len + ",";
-            sqlw += "useName = '" + f(v.UseName) + "',";
-            sqlw += "userPhoneTel = '" + f(v.UserPhoneTel) + "',";
+            sqlw += "useName = '" + q(v.UseName) + "',";
+            sqlw += "userPhoneTel = '" + q(v.UserPhoneTel) + "',";
             sqlw += "rebuildDate = '" + v.RebuildDate + "',";
             sqlw += "gainDate = '" + v.GainDate + "',";
-            sqlw += "remark = '" + f(v.Remark) + "'";
+            sqlw += "remark = '" + q(v.Remark) + "'";
             sqlw += " where isDelete = 0 and id = " + v.Id;
             return sqlu + sqlw;
         }
@@ -447,7 +447,7 @@ namespace dorrevan
         {
             string sql = "insert into BaopanFileLog(fileName, uuid, createYear, createTime, carCount, shipCount, carList, shipList) ";
             sql += "values(";
-            sql += "'" + f(bf.FileName) + "', ";
+            sql += "'" + q(bf.FileName) + "', ";
             sql += "'" + bf.Uuid + "', ";
             sql += bf.CreateYear + ", ";
             sql += "#" + bf.CreateTime + "#, ";

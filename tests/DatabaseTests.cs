@@ -47,11 +47,14 @@ namespace dorrevan.Tests
         [Fact]
         public void CarAndShipAddedAndReadBack()
         {
-            Assert.True(dao.update(dao.getCarAddSql(Car("粤A12345"))));
+            TVehicleInfoTemp added = Car("粤A12345");
+            added.CreateTime = "2026/01/01 10:00:00";
+            Assert.True(dao.update(dao.getCarAddSql(added)));
             Assert.True(dao.update(dao.getShipAddSql(Ship("粤远1号"))));
 
             TVehicleInfoTemp car = Assert.Single(dao.findTVehicleInfoTempList("carNum is not null"));
             Assert.Equal("粤A12345", car.CarNum);
+            Assert.Equal("2026/01/01 10:00:00", car.CreateTime);
             Assert.Equal(5, car.PassPeocount);
             Assert.Equal(1.6, car.Displacement);
             Assert.Null(car.ShipName);

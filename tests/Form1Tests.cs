@@ -87,6 +87,7 @@ namespace dorrevan.Tests
             using (Form1 form = Ui.NewForm())
             {
                 typeCar(form, "粤A12345");
+                Ui.Type(form, "txtRemark", "旧车/过户\"甲\"");
                 Ui.Click(form, "button1_Click");
                 Assert.Contains("添加成功!", a.Texts);
                 typeShip(form, "粤远1号");
@@ -99,6 +100,7 @@ namespace dorrevan.Tests
                 Assert.Equal("小型客车", cars[5, 0].Value);
                 Assert.Equal("非运营", cars[7, 0].Value);
                 Assert.Equal("1.60", cars[10, 0].Value);
+                Assert.Equal("旧车/过户\"甲\"", cars[17, 0].Value);
                 Assert.Equal("粤远1号", ships[2, 0].Value);
                 Assert.Equal("机动船舶", ships[5, 0].Value);
 
