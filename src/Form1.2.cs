@@ -404,7 +404,8 @@ namespace dorrevan
                 return;
             }
 
-            double d = double.Parse(txt.Text);
+            double d;
+            double.TryParse(txt.Text, out d);
 
             txt.Text = d != 0 ? d.ToString(Config.F) : "";
         }
@@ -491,10 +492,9 @@ namespace dorrevan
             lblStatus.Text = "";
             string totalMass = txtTotalMass.Text;
             string passMass = txtPassMass.Text;
-            if (totalMass != "" && passMass != "")
+            double d1, d2;
+            if (double.TryParse(totalMass, out d1) && double.TryParse(passMass, out d2))
             {
-                double d1 = double.Parse(totalMass);
-                double d2 = double.Parse(passMass);
                 double d3 = d1 - d2;
                 if (d3 > 0)
                 {

@@ -208,9 +208,8 @@ namespace dorrevan
         private void txtShipType_SelectedIndexChanged(object sender, EventArgs e)
         {
             string shipType = txtShipType.Text;
-            // Ship types use mustInput 6 (length), 7 (power) and 8 (net tonnage). These share the
-            // same field as the car codes, so the value always reflects whichever type box changed
-            // last.
+            // Ship types use shipMustInput 6 (length), 7 (power) and 8 (net tonnage), a field of
+            // their own, so choosing a ship type leaves the car type's mustInput as it was.
             switch (shipType)
             {
                 case "游艇":  //len
@@ -218,13 +217,13 @@ namespace dorrevan
                     txtLen.BackColor = System.Drawing.Color.PaleGoldenrod;
                     txtNetTonnage.Text = txtPower.Text = "";
                     txtNetTonnage.BackColor = txtPower.BackColor = System.Drawing.Color.White;
-                    mustInput = 6;
+                    shipMustInput = 6;
                     break;
                 case "拖船":  //power
                     txtPower.BackColor = System.Drawing.Color.PaleGoldenrod;
                     txtNetTonnage.Text = txtLen.Text = "";
                     txtNetTonnage.BackColor = txtLen.BackColor = System.Drawing.Color.White;
-                    mustInput = 7;
+                    shipMustInput = 7;
                     break;
                 case "机动船舶":   //净吨位
                 case "非机动驳船":
@@ -233,13 +232,13 @@ namespace dorrevan
                     txtNetTonnage.BackColor = System.Drawing.Color.PaleGoldenrod;
                     txtPower.Text = txtLen.Text = "";
                     txtPower.BackColor = txtLen.BackColor = System.Drawing.Color.White;
-                    mustInput = 8;
+                    shipMustInput = 8;
                     break;
                 default:
                     txtNetTonnage.Text = txtPower.Text = txtLen.Text = "";
                     txtNetTonnage.BackColor = txtPower.BackColor =
                         txtLen.BackColor = Color.White;
-                    mustInput = 0;
+                    shipMustInput = 0;
                     break;
             }
         }
@@ -304,6 +303,11 @@ namespace dorrevan
                 else if (txtPassPeocount.Text == "" && (mustInput == 1 || mustInput == 4))
                 {
                     msg = "核定载客不能为空";
+                    textBoxFoucus(txtPassPeocount);
+                }
+                else if (txtPassPeocount.Text != "" && !new Regex(@"^[0-9]+$").IsMatch(txtPassPeocount.Text))
+                {
+                    msg = "核定载客无效";
                     textBoxFoucus(txtPassPeocount);
                 }
                 else if (txtCarType.Text == "大型客车" &&
@@ -423,17 +427,17 @@ namespace dorrevan
                     msg = "请选择船舶类型";
                     txtShipType.Focus();
                 }
-                else if (txtNetTonnage.Text.Replace(" ", "") == "" && mustInput == 8)
+                else if (txtNetTonnage.Text.Replace(" ", "") == "" && shipMustInput == 8)
                 {
                     msg = "净吨位不能为空";
                     textBoxFoucus(txtNetTonnage);
                 }
-                else if (txtPower.Text.Replace(" ", "") == "" && mustInput == 7)
+                else if (txtPower.Text.Replace(" ", "") == "" && shipMustInput == 7)
                 {
                     msg = "马力不能为空";
                     textBoxFoucus(txtPower);
                 }
-                else if (txtLen.Text.Replace(" ", "") == "" && mustInput == 6)
+                else if (txtLen.Text.Replace(" ", "") == "" && shipMustInput == 6)
                 {
                     msg = "长度不能为空";
                     textBoxFoucus(txtLen);

@@ -41,6 +41,7 @@ namespace dorrevan
         // 2 刷新, 3 查询; 0 时由菜单项的 Tag 决定
         private int choose = 0;
         private int mustInput = 0;
+        private int shipMustInput = 0;
         private long vehicleId = 0;
 
         // 报盘日志

@@ -121,6 +121,7 @@ namespace dorrevan.Tests
         [InlineData("txtEngineNum", "", "发动机号码不能为空")]
         [InlineData("txtCarType", "大型客车", "大型客车核定载客必须大于等于20人")]
         [InlineData("txtCarType", "载货汽车", "整备质量不能为空")]
+        [InlineData("txtPassPeocount", "abc", "核定载客无效")]
         [InlineData("txtGainDate", "2999-01-01", "取得所权日期不能晚于当前日期")]
         [InlineData("txtGainDate", "2020-13-45", "取得所权日期无效")]
         [InlineData("txtPassMass", "9", "总质量必须大于核定载质量")]
@@ -139,6 +140,29 @@ namespace dorrevan.Tests
                 Ui.Click(form, "button1_Click");
                 Assert.Equal(new List<string> { message }, a.Texts);
                 Assert.Equal(0, new DAO().getCarCount());
+            }
+        }
+
+        [Fact]
+        public void PastedTextAndALaterShipTypeDoNotBreakTheCarSave()
+        {
+            using (Answer a = new Answer())
+            using (Form1 form = Ui.NewForm())
+            {
+                typeCar(form, "粤A12345");
+                Ui.Type(form, "txtTotalMass", "12");
+                Ui.Type(form, "txtPassMass", "abc");
+                Ui.Call(form, "txtMass_Leave", Ui.Get<TextBox>(form, "txtPassMass"), EventArgs.Empty);
+                Ui.Type(form, "txtDisplacement", ".");
+                Ui.Call(form, "txt_float_Leave", Ui.Get<TextBox>(form, "txtDisplacement"), EventArgs.Empty);
+                foreach (string box in new[] { "txtPassMass", "txtEmptyMass", "txtDisplacement" }) Assert.Equal("", Ui.Get<TextBox>(form, box).Text);
+                Assert.Equal("12.00", Ui.Get<TextBox>(form, "txtTotalMass").Text);
+
+                // a ship type picked after the car type leaves the car's required fields as they were
+                Ui.Type(form, "txtPassPeocount", "");
+                Ui.Get<ComboBox>(form, "txtShipType").Text = "机动船舶";
+                Ui.Click(form, "button1_Click");
+                Assert.Equal(new List<string> { "核定载客不能为空" }, a.Texts);
             }
         }
 
