@@ -257,7 +257,7 @@ namespace dorrevan
                         for (int j = 2; j < dgv.Columns.Count; j++)
                         {
 
-                            string val = dgv[j, i].Value.ToString();
+                            string val = Convert.ToString(dgv[j, i].Value);
                             int len = Encoding.Default.GetBytes(val.ToCharArray()).Length;
 
                             value += val;
@@ -324,7 +324,7 @@ namespace dorrevan
                 {
                     for (int j = 2; j < dgv.ColumnCount; j++)
                     {
-                        string val = dgv.Rows[i].Cells[j].Value.ToString();
+                        string val = Convert.ToString(dgv.Rows[i].Cells[j].Value);
                         int len = Encoding.Default.GetBytes(val.ToCharArray()).Length;
                         if (len > ss[j])
                         {

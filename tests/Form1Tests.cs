@@ -369,6 +369,9 @@ namespace dorrevan.Tests
             using (Form1 form = Ui.NewForm())
             {
                 enterAndTick(form);
+                // a remark left NULL, as a database copy from elsewhere may hold
+                new DAO().update("update TVehicleInfoTemp set remark = null");
+                Ui.Call(form, "refreshList", true);
                 Ui.SaveAs(form, 4, txt);
                 string text = File.ReadAllText(txt);
                 Assert.StartsWith("车辆信息", text);
