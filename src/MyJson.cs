@@ -23,15 +23,15 @@ namespace dorrevan
         {
             if (obj == null)
             {
-                return "{}";
+                return "null";
             }
             else if (obj is ValueType)
             {
-                return obj.ToString();
+                return obj is bool ? obj.ToString().ToLower() : Convert.ToString(obj, System.Globalization.CultureInfo.InvariantCulture);
             }
             else if (obj is string || obj is DateTime)
             {
-                return sq + obj.ToString() + sq;
+                return sq + formatJSONString(obj.ToString()) + sq;
             }
             else if (obj is ICollection)
             { //List  
@@ -122,7 +122,7 @@ namespace dorrevan
             }
             else if (value is ValueType)
             {
-                buffer.Append(value.ToString());
+                buffer.Append(toJSONString(value));
             }
             else if (value is string)
             {
