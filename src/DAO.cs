@@ -309,7 +309,8 @@ namespace dorrevan
         public List<TVehicleInfoTemp> findTVehicleInfoTempList(string where)
         { 
             string s = "select * from TVehicleInfoTemp where isDelete = 0";
-            s = appendDisplayWhere(s, where.IndexOf("carNum") != -1) + " and " + where + " order by createTime desc";
+            // 按 id 取的是列表里已选的行，不再按显示设置过滤
+            s = (where.IndexOf("id") == 0 ? s : appendDisplayWhere(s, where.IndexOf("carNum") != -1)) + " and " + where + " order by createTime desc";
             DataSet ds = getDS(s);
             return dataSetToIList<TVehicleInfoTemp>(ds.Tables[0]);
         }

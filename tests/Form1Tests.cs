@@ -194,6 +194,9 @@ namespace dorrevan.Tests
                 typeCar(form, "粤A12345");
                 Ui.Click(form, "button1_Click");
                 Ui.ShowTab(form, 2);
+                // the ship list's display filter does not hide a car from its edit
+                Ui.Call(form, "dataGridView2_MouseEnter", Ui.Grid(form, 2), EventArgs.Empty);
+                Ui.Call(form, "显示ToolStripMenuItem_Click", Ui.Get<ToolStripMenuItem>(form, "已报盘ToolStripMenuItem"), EventArgs.Empty);
                 Ui.Grid(form, 1).Rows[0].Selected = true;
                 Ui.Click(form, "编辑选中行UToolStripMenuItem_Click");
                 Assert.Equal("粤A12345", Ui.Get<TextBox>(form, "txtCarNum").Text);
