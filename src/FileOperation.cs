@@ -444,6 +444,7 @@ namespace dorrevan
             }
 
             //循环写入 选中行 的数据
+            int row = 2;
             for (int i = 0; i < rowCount; i++)
             {
                 object select = dgv[1, i].Value;
@@ -453,8 +454,9 @@ namespace dorrevan
                    k = 1;
                     for (int j = 2; j < columnCount; j++)
                     {
-                        objExcel.Cells[i + 2, k++] = dgv[j, i].Value;
+                        objExcel.Cells[row, k++] = dgv[j, i].Value;
                     }
+                    row++;
 
                 }
             }

@@ -544,7 +544,7 @@ namespace dorrevan
             }
 
             //两次输入校验
-            if (txtFrameNum.Text != "" && txtFrameNum1.Text != "" &&
+            if (flag == 1 && txtFrameNum.Text != "" && txtFrameNum1.Text != "" &&
                 txtFrameNum.Text != txtFrameNum1.Text)
             {
                 msg = "两次输入的车架号不相同";
@@ -552,7 +552,7 @@ namespace dorrevan
                 MessageBox.Show(msg);
                 return false;
             }
-            if (txtEngineNum.Text != "" && txtEngineNum1.Text != "" &&
+            if (flag == 1 && txtEngineNum.Text != "" && txtEngineNum1.Text != "" &&
                 txtEngineNum.Text != txtEngineNum1.Text)
             {
                 msg = "两次输入的发动机号不相同";
@@ -770,7 +770,7 @@ namespace dorrevan
                 }
 
                 saveFileDialog1.FileName = (str2 == "" ? str1 : str2) + "_" +
-                    Config.NowTime.ToString("yyMdHms");
+                    Config.NowTime.ToString("yyMMddHHmmss");
                 saveFileDialog1.ShowDialog();
             }
             else

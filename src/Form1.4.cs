@@ -82,6 +82,7 @@ namespace dorrevan
                     // reported as a wrong data type.
                     byte[] byt = new byte[4];
                     stream.Read(byt, 0, 4);
+                    stream.Close();
                     int nn = FileOperation.toInt(byt);
                     if (nn != 256)
                     {
@@ -227,10 +228,12 @@ namespace dorrevan
         private List<TVehicleInfoTemp> addCarTest()
         {
             Random rd = new Random();
-            // Empty boxes count as 0, but any other non-numeric text makes int.Parse throw.
+            // An empty count box counts as 0, but any other non-numeric text makes int.Parse throw;
+            // an offset box that holds no plain number, such as a phone number, counts as 0.
             // txtRemark holds the record count and txtUserPhoneTel the starting offset.
             int num = txtRemark.Text == "" ? 0 : int.Parse(txtRemark.Text);
-            int num2 = txtUserPhoneTel.Text == "" ? 0 : int.Parse(txtUserPhoneTel.Text);
+            int num2;
+            int.TryParse(txtUserPhoneTel.Text, out num2);
             string gainDate = txtGainDate.Text;
             string userName = txtUseName.Text;
             List<TVehicleInfoTemp> carList = new List<TVehicleInfoTemp>();
