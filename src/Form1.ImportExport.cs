@@ -3,9 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using com.ky.drarorix.bo;
-using dorrevan.view;
-using dorrevan.Properties;
-using System.ComponentModel;
 
 namespace dorrevan
 {

@@ -1,17 +1,8 @@
-using Microsoft.SqlServer.Server;
-using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
-using System.Linq;
-using System.Net.Cache;
-using System.Security.Cryptography.X509Certificates;
 using System.Text.RegularExpressions;
-using System.Threading;
-using System.Timers;
 using System.Windows.Forms;
-using static System.Net.Mime.MediaTypeNames;
 using com.ky.drarorix.bo;
 
 namespace dorrevan

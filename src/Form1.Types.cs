@@ -1,7 +1,4 @@
-using Microsoft.Office.Interop.Excel;
-using Newtonsoft.Json;
 using System.Windows.Forms;
-using com.ky.drarorix.bo;
 namespace dorrevan
 {
 	public partial class Form1 : Form

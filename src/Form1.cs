@@ -1,15 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
-using System.Text;
 using System.Windows.Forms;
 using com.ky.drarorix.bo;
 using System.IO;
 using System.Threading;
-using Newtonsoft.Json;
-using Microsoft.Office.Interop.Excel;
-using dorrevan;
 
 namespace dorrevan
 {
