@@ -115,7 +115,7 @@ namespace dorrevan
         public void updateUserConfig()
         {
             string sql = "update UserConfig set colorName='" + Config.BaopanColor.Name + "', splitterX=" + Config.SplitterX +
-                ", userPath='" + q(Config.UserPath) + "', displayCar=" + Config.DisplayCar + ", displayShip=" + Config.DisplayShip;
+                ", userPath='" + escapeSql(Config.UserPath) + "', displayCar=" + Config.DisplayCar + ", displayShip=" + Config.DisplayShip;
             update(sql);
         }
 
@@ -141,12 +141,12 @@ namespace dorrevan
             if (blAdd)
             {
                 return "insert into TVehicleTaxpayer(payerCode, payerName, contactTel, payerCodeOld) values('" + 
-                    q(p.PayerCode) + "','" + q(p.PayerName) + "','" + q(p.ContactTel) + "','" + q(p.PayerCodeOld) + "')";
+                    escapeSql(p.PayerCode) + "','" + escapeSql(p.PayerName) + "','" + escapeSql(p.ContactTel) + "','" + escapeSql(p.PayerCodeOld) + "')";
             }
             else
             {
-                return "update TVehicleTaxpayer set payerCode='" + q(p.PayerCode) + "', payerName='" + q(p.PayerName) +
-                    "', contactTel='" + q(p.ContactTel) + "', payerCodeOld='" + q(p.PayerCodeOld) + "'"; 
+                return "update TVehicleTaxpayer set payerCode='" + escapeSql(p.PayerCode) + "', payerName='" + escapeSql(p.PayerName) +
+                    "', contactTel='" + escapeSql(p.ContactTel) + "', payerCodeOld='" + escapeSql(p.PayerCodeOld) + "'"; 
             }
         }
 
@@ -192,22 +192,22 @@ namespace dorrevan
         {
             string sqlt = "insert into TVehicleInfoTemp(createTime, carNum, engineNum, frameNum, carType, fuelType, passPeocount, totalMass, passMass, emptyMass, displacement, useName, userPhoneTel, useNature, gainDate, remark)";
             string sqlv = "values(";
-            sqlv += "'" + q(v.CreateTime) + "',";
-            sqlv += "'" + q(v.CarNum) + "',";
-            sqlv += "'" + q(v.EngineNum) + "',";
-            sqlv += "'" + q(v.FrameNum) + "',";
-            sqlv += "'" + q(v.CarType) + "',";
-            sqlv += "'" + q(v.FuelType) + "',";
+            sqlv += "'" + escapeSql(v.CreateTime) + "',";
+            sqlv += "'" + escapeSql(v.CarNum) + "',";
+            sqlv += "'" + escapeSql(v.EngineNum) + "',";
+            sqlv += "'" + escapeSql(v.FrameNum) + "',";
+            sqlv += "'" + escapeSql(v.CarType) + "',";
+            sqlv += "'" + escapeSql(v.FuelType) + "',";
             sqlv += v.PassPeocount + ",";
             sqlv += v.TotalMass + ",";
             sqlv += v.PassMass + ",";
             sqlv += v.EmptyMass + ",";
             sqlv += v.Displacement + ",";
-            sqlv += "'" + q(v.UseName) + "',";
-            sqlv += "'" + q(v.UserPhoneTel) + "',";
-            sqlv += "'" + q(v.UseNature) + "',";
+            sqlv += "'" + escapeSql(v.UseName) + "',";
+            sqlv += "'" + escapeSql(v.UserPhoneTel) + "',";
+            sqlv += "'" + escapeSql(v.UseNature) + "',";
             sqlv += "'" + v.GainDate + "',";
-            sqlv += "'" + q(v.Remark) + "')";
+            sqlv += "'" + escapeSql(v.Remark) + "')";
             return sqlt + sqlv;
         }
 
@@ -216,19 +216,19 @@ namespace dorrevan
             string sqlt = "insert into TVehicleInfoTemp(createTime, shipName, shipPort, shipNum, shipType, netTonnage, totalTonnage, power, len, useName, userPhoneTel, rebuildDate, gainDate, remark)";
             string sqlv = "values(";
             sqlv += "'" + v.CreateTime + "',";
-            sqlv += "'" + q(v.ShipName) + "',";
-            sqlv += "'" + q(v.ShipPort) + "',";
-            sqlv += "'" + q(v.ShipNum) + "',";
-            sqlv += "'" + q(v.ShipType) + "',";
+            sqlv += "'" + escapeSql(v.ShipName) + "',";
+            sqlv += "'" + escapeSql(v.ShipPort) + "',";
+            sqlv += "'" + escapeSql(v.ShipNum) + "',";
+            sqlv += "'" + escapeSql(v.ShipType) + "',";
             sqlv += v.NetTonnage + ",";
             sqlv += v.TotalTonnage + ",";
             sqlv += v.Power + ",";
             sqlv += v.Len + ",";
-            sqlv += "'" + q(v.UseName) + "',";
-            sqlv += "'" + q(v.UserPhoneTel) + "',";
+            sqlv += "'" + escapeSql(v.UseName) + "',";
+            sqlv += "'" + escapeSql(v.UserPhoneTel) + "',";
             sqlv += "'" + v.RebuildDate + "',";
             sqlv += "'" + v.GainDate + "',";
-            sqlv += "'" + q(v.Remark) + "')";
+            sqlv += "'" + escapeSql(v.Remark) + "')";
             return sqlt + sqlv;
         }
 
@@ -237,21 +237,21 @@ namespace dorrevan
             string sqlu = "update TVehicleInfoTemp set";
             string sqlw = " ";
             sqlw += "createTime = '" + v.CreateTime + "',";
-            sqlw += "carNum = '" + q(v.CarNum) + "',";
-            sqlw += "engineNum = '" + q(v.EngineNum) + "',";
-            sqlw += "frameNum = '" + q(v.FrameNum) + "',";
-            sqlw += "carType = '" + q(v.CarType) + "',";
-            sqlw += "fuelType = '" + q(v.FuelType) + "',";
+            sqlw += "carNum = '" + escapeSql(v.CarNum) + "',";
+            sqlw += "engineNum = '" + escapeSql(v.EngineNum) + "',";
+            sqlw += "frameNum = '" + escapeSql(v.FrameNum) + "',";
+            sqlw += "carType = '" + escapeSql(v.CarType) + "',";
+            sqlw += "fuelType = '" + escapeSql(v.FuelType) + "',";
             sqlw += "passPeocount = " + v.PassPeocount + ",";
             sqlw += "totalMass = " + v.TotalMass + ",";
             sqlw += "passMass = " + v.PassMass + ",";
             sqlw += "emptyMass = " + v.EmptyMass + ",";
             sqlw += "displacement = " + v.Displacement + ",";
-            sqlw += "useName = '" + q(v.UseName) + "',";
-            sqlw += "userPhoneTel = '" + q(v.UserPhoneTel) + "',";
-            sqlw += "useNature = '" + q(v.UseNature) + "',";
+            sqlw += "useName = '" + escapeSql(v.UseName) + "',";
+            sqlw += "userPhoneTel = '" + escapeSql(v.UserPhoneTel) + "',";
+            sqlw += "useNature = '" + escapeSql(v.UseNature) + "',";
             sqlw += "gainDate = '" + v.GainDate + "',";
-            sqlw += "remark = '" + q(v.Remark) + "'";
+            sqlw += "remark = '" + escapeSql(v.Remark) + "'";
             sqlw += " where isDelete = 0 and id =" + v.Id;
             return sqlu + sqlw;
         }
@@ -261,47 +261,47 @@ namespace dorrevan
             string sqlu = "update TVehicleInfoTemp set";
             string sqlw = " ";
             sqlw += "createTime = '" + v.CreateTime + "',";
-            sqlw += "shipName = '" + q(v.ShipName) + "',";
-            sqlw += "shipPort = '" + q(v.ShipPort) + "',";
-            sqlw += "shipNum = '" + q(v.ShipNum) + "',";
-            sqlw += "shipType = '" + q(v.ShipType) + "',";
+            sqlw += "shipName = '" + escapeSql(v.ShipName) + "',";
+            sqlw += "shipPort = '" + escapeSql(v.ShipPort) + "',";
+            sqlw += "shipNum = '" + escapeSql(v.ShipNum) + "',";
+            sqlw += "shipType = '" + escapeSql(v.ShipType) + "',";
             sqlw += "netTonnage = " + v.NetTonnage + ",";
             sqlw += "totalTonnage = " + v.TotalTonnage + ",";
             sqlw += "power = " + v.Power + ",";
             sqlw += "len = " + v.Len + ",";
-            sqlw += "useName = '" + q(v.UseName) + "',";
-            sqlw += "userPhoneTel = '" + q(v.UserPhoneTel) + "',";
+            sqlw += "useName = '" + escapeSql(v.UseName) + "',";
+            sqlw += "userPhoneTel = '" + escapeSql(v.UserPhoneTel) + "',";
             sqlw += "rebuildDate = '" + v.RebuildDate + "',";
             sqlw += "gainDate = '" + v.GainDate + "',";
-            sqlw += "remark = '" + q(v.Remark) + "'";
+            sqlw += "remark = '" + escapeSql(v.Remark) + "'";
             sqlw += " where isDelete = 0 and id = " + v.Id;
             return sqlu + sqlw;
         }
 
         public bool isExists(string name, string value)
         {
-            string s = "select count(*) from TVehicleInfoTemp where isDelete = 0 and " + name + "='" + q(value) + "'";
+            string s = "select count(*) from TVehicleInfoTemp where isDelete = 0 and " + name + "='" + escapeSql(value) + "'";
             int count = int.Parse(getDS(s).Tables[0].Rows[0][0].ToString());
             return count == 0 ? false : true;
         }
 
         public bool isExists(string name, string value, string name1, string value1)
         {
-            string s = "select count(*) from TVehicleInfoTemp where isDelete = 0 and " + name + "='" + q(value) + "' and " + name1 + "<>'" + q(value1) + "'";
+            string s = "select count(*) from TVehicleInfoTemp where isDelete = 0 and " + name + "='" + escapeSql(value) + "' and " + name1 + "<>'" + escapeSql(value1) + "'";
             int count = int.Parse(getDS(s).Tables[0].Rows[0][0].ToString());
             return count == 0 ? false : true;
         }
 
         public bool isExistsFrameNumAndEngineNum(string frameNum, string engineNum)
         {
-            string s = "select count(*) from TVehicleInfoTemp where isDelete = 0 and frameNum='" + q(frameNum) + "' and engineNum='" + q(engineNum) + "'";
+            string s = "select count(*) from TVehicleInfoTemp where isDelete = 0 and frameNum='" + escapeSql(frameNum) + "' and engineNum='" + escapeSql(engineNum) + "'";
             int count = int.Parse(getDS(s).Tables[0].Rows[0][0].ToString());
             return count == 0 ? false : true;
         }
 
         public bool isExistsFrameNumAndEngineNum(string frameNum, string engineNum, string carNum)
         {
-            string s = "select count(*) from TVehicleInfoTemp where isDelete = 0 and frameNum='" + q(frameNum) + "' and engineNum='" + q(engineNum) + "' and carNum <>'" + q(carNum) + "'";
+            string s = "select count(*) from TVehicleInfoTemp where isDelete = 0 and frameNum='" + escapeSql(frameNum) + "' and engineNum='" + escapeSql(engineNum) + "' and carNum <>'" + escapeSql(carNum) + "'";
             int count = int.Parse(getDS(s).Tables[0].Rows[0][0].ToString());
             return count == 0 ? false : true;
         }
@@ -448,14 +448,14 @@ namespace dorrevan
         {
             string sql = "insert into BaopanFileLog(fileName, uuid, createYear, createTime, carCount, shipCount, carList, shipList) ";
             sql += "values(";
-            sql += "'" + q(bf.FileName) + "', ";
+            sql += "'" + escapeSql(bf.FileName) + "', ";
             sql += "'" + bf.Uuid + "', ";
             sql += bf.CreateYear + ", ";
             sql += "#" + bf.CreateTime + "#, ";
             sql += bf.CarCount + ", ";
             sql += bf.ShipCount + ", ";
-            sql += "'" + q(bf.CarList) + "', ";
-            sql += "'" + q(bf.ShipList) + "')";
+            sql += "'" + escapeSql(bf.CarList) + "', ";
+            sql += "'" + escapeSql(bf.ShipList) + "')";
             update(sql);
         }
 
@@ -471,17 +471,17 @@ namespace dorrevan
 
         public void updateLastYearBaopanFlag(string uuid)
         {
-            string s = "select * from BaopanFileLog where uuid ='" + q(uuid) + "'"; 
+            string s = "select * from BaopanFileLog where uuid ='" + escapeSql(uuid) + "'"; 
             updateBaopanLast(dataSetToIList<BaopanFileLog>(getDS(s).Tables[0])[0], false);
-            s = "update BaopanFileLog set isUpdate = 1 where uuid ='" + q(uuid) + "'"; 
+            s = "update BaopanFileLog set isUpdate = 1 where uuid ='" + escapeSql(uuid) + "'"; 
             update(s);
         }
 
         public bool updateBaopanFileLog(bool baopanIsOK, string uuid)
         {
-            string s = "select * from BaopanFileLog where uuid ='" + q(uuid) + "'";
+            string s = "select * from BaopanFileLog where uuid ='" + escapeSql(uuid) + "'";
             updateBaopanLast(dataSetToIList<BaopanFileLog>(getDS(s).Tables[0])[0], baopanIsOK);
-            s = "update BaopanFileLog set baopanIsOK = " + (baopanIsOK ? -1 : 0) + " where uuid ='" + q(uuid) + "'"; 
+            s = "update BaopanFileLog set baopanIsOK = " + (baopanIsOK ? -1 : 0) + " where uuid ='" + escapeSql(uuid) + "'"; 
             return update(s);
         }
 
@@ -512,13 +512,13 @@ namespace dorrevan
             return dataSetToIList<BaopanFileLog>(getDS(sql).Tables[0]);
         }
 
-        private static string q(string s)
+        private static string escapeSql(string s)
         {
             return s == null ? null : s.Replace("'", "''");
         }
 
         // 转成合法的json
-        public static string f(string s)
+        public static string escapeJson(string s)
         {
             if (s == null) return "";
             StringBuilder sb = new StringBuilder();
@@ -581,7 +581,7 @@ namespace dorrevan
         /// </summary>
         /// <param name="s"></param>
         /// <returns></returns>
-        public static bool v(string s)
+        public static bool hasIllegalChar(string s)
         {
             bool bl = false;
             if (s == null) return bl;

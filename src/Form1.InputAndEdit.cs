@@ -506,7 +506,7 @@ namespace dorrevan
         private void selectData(bool blCar)
         {
             string condition = 查询框toolStripTextBox.Text.Replace(" ", "");
-            if (DAO.v(condition))
+            if (DAO.hasIllegalChar(condition))
             {
                 lblStatus.Text = "查询类容含有非法字符!!";
                 lblStatus.ForeColor = Color.Red;
@@ -517,13 +517,13 @@ namespace dorrevan
                 if (blCar)
                 {
                     loadListMessage(false);
-                    List<TVehicleInfoTemp> list = dao.findTVehicleInfoTempList("carNum like '%" + DAO.f(condition) + "%'");
+                    List<TVehicleInfoTemp> list = dao.findTVehicleInfoTempList("carNum like '%" + DAO.escapeJson(condition) + "%'");
                     loadCarList(list);
                 }
                 else
                 {
                     loadListMessage(false);
-                    List<TVehicleInfoTemp> list = dao.findTVehicleInfoTempList("shipName like '%" + DAO.f(condition) + "%'");
+                    List<TVehicleInfoTemp> list = dao.findTVehicleInfoTempList("shipName like '%" + DAO.escapeJson(condition) + "%'");
                     loadShipList(list);
                 }
             }

@@ -571,19 +571,19 @@ namespace dorrevan
             if (flag == 1)
             {
                
-                // Special-character screening through DAO.v; within each branch the first field
-                // that fails supplies the message.
-                if (DAO.v(txtCarNum.Text))
+                // Special-character screening through DAO.hasIllegalChar; within each branch the first
+                // field that fails supplies the message.
+                if (DAO.hasIllegalChar(txtCarNum.Text))
                 {
                     msg = "车牌号码不合法";
                     textBoxFoucus(txtCarNum);
                 }
-                else if (DAO.v(txtEngineNum.Text))
+                else if (DAO.hasIllegalChar(txtEngineNum.Text))
                 {
                     msg = "发动机号码不合法";
                     textBoxFoucus(txtEngineNum);
                 }
-                else if (DAO.v(txtFrameNum.Text))
+                else if (DAO.hasIllegalChar(txtFrameNum.Text))
                 {
                     msg = "车辆识别代号/车架号不合法";
                     textBoxFoucus(txtFrameNum);
@@ -593,17 +593,17 @@ namespace dorrevan
             }
             else if (flag == 2)
             {
-                if (DAO.v(txtShipName.Text))
+                if (DAO.hasIllegalChar(txtShipName.Text))
                 {
                     msg = "船舶名称不合法";
                     textBoxFoucus(txtShipName);
                 }
-                else if (DAO.v(txtShipPort.Text))
+                else if (DAO.hasIllegalChar(txtShipPort.Text))
                 {
                     msg = "船籍港不合法";
                     textBoxFoucus(txtShipPort);
                 }
-                else if (DAO.v(txtShipNum.Text))
+                else if (DAO.hasIllegalChar(txtShipNum.Text))
                 {
                     msg = "船舶识别号不合法";
                     textBoxFoucus(txtShipNum);
@@ -613,19 +613,19 @@ namespace dorrevan
             }
             else if (flag == 3)
             {
-                if (DAO.v(txtPayerCode.Text))
+                if (DAO.hasIllegalChar(txtPayerCode.Text))
                 {
                     msg = "所有人纳税编码不合法";
                     textBoxFoucus(txtPayerCode);
                 }
-                else if (DAO.v(txtPayerName.Text))
+                else if (DAO.hasIllegalChar(txtPayerName.Text))
                 {
                     msg = "所有人名称不合法";
                     textBoxFoucus(txtPayerName);
                 }
                 // This is a separate if rather than an else-if, so an invalid old code overwrites
                 // any message set above it and takes the focus.
-                if (DAO.v(txtPayerCodeOld.Text))
+                if (DAO.hasIllegalChar(txtPayerCodeOld.Text))
                 {
                     msg = "所有人旧编码不合法";
                     textBoxFoucus(txtPayerCodeOld);
