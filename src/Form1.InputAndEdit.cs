@@ -707,7 +707,7 @@ namespace dorrevan
                             if(ua.Count > 0 && ua[0].Id != vehicleId)
                             {
                                 MessageBox.Show("更新失败! 该车牌号已存在");
-                                textBoxFoucus(txtCarNum);
+                                textBoxFocus(txtCarNum);
                                 return;
                             }
                             //插入
@@ -803,7 +803,7 @@ namespace dorrevan
                             if (ua.Count > 0 && ua[0].Id != vehicleId)
                             {
                                 MessageBox.Show("更新失败! 该船舶名称已存在");
-                                textBoxFoucus(txtShipName);
+                                textBoxFocus(txtShipName);
                                 return;
                             }
                             bool bl = dao.update(dao.getShipUpdateSql(addShip()));

@@ -263,33 +263,33 @@ namespace dorrevan
                 if ((carNum != "粤A" && carNum.IndexOf("粤A") >= 0) && carNum.Length != 7)
                 {
                     msg = "粤A后面为五位";
-                    textBoxFoucus(txtCarNum);
+                    textBoxFocus(txtCarNum);
                 }
                 else if (txtEngineNum.Text.Replace(" ", "") == ""
                     && txtCarType.Text != "挂车")
                 {
                     msg = "发动机号码不能为空";
-                    textBoxFoucus(txtEngineNum);
+                    textBoxFocus(txtEngineNum);
                 }
                 else if (txtEngineNum.Text.Replace(" ", "").Length > 30)
                 {
                     msg = "发动机号码为必须小于30位";
-                    textBoxFoucus(txtEngineNum);
+                    textBoxFocus(txtEngineNum);
                 }
                 else if (txtEngineNum1.Text.Replace(" ", "") == "")
                 {
                     msg = "确认发动机号码不能为空";
-                    textBoxFoucus(txtEngineNum1);
+                    textBoxFocus(txtEngineNum1);
                 }
                 else if (txtFrameNum.Text.Replace(" ", "") == "")
                 {
                     msg = "车辆识别代号/车架号不能为空";
-                    textBoxFoucus(txtFrameNum);
+                    textBoxFocus(txtFrameNum);
                 }
                 else if (txtFrameNum1.Text.Replace(" ", "") == "")
                 {
                     msg = "确认车架号不能为空";
-                    textBoxFoucus(txtFrameNum1);
+                    textBoxFocus(txtFrameNum1);
                 }
 
                 else if (txtCarType.Text == "--请选择--")
@@ -300,48 +300,48 @@ namespace dorrevan
                 else if (txtPassPeocount.Text == "" && (mustInput == 1 || mustInput == 4))
                 {
                     msg = "核定载客不能为空";
-                    textBoxFoucus(txtPassPeocount);
+                    textBoxFocus(txtPassPeocount);
                 }
                 else if (txtPassPeocount.Text != "" && !new Regex(@"^[0-9]+$").IsMatch(txtPassPeocount.Text))
                 {
                     msg = "核定载客无效";
-                    textBoxFoucus(txtPassPeocount);
+                    textBoxFocus(txtPassPeocount);
                 }
                 else if (txtCarType.Text == "大型客车" &&
                     int.Parse(txtPassPeocount.Text) < 20)
                 {
                     msg = "大型客车核定载客必须大于等于20人";
-                    textBoxFoucus(txtPassPeocount);
+                    textBoxFocus(txtPassPeocount);
                 }
                 else if (txtCarType.Text == "中型客车" &&
                     (int.Parse(txtPassPeocount.Text) < 10 ||
                     int.Parse(txtPassPeocount.Text) > 19))
                 {
                     msg = "中型客车核定载客为10-19人";
-                    textBoxFoucus(txtPassPeocount);
+                    textBoxFocus(txtPassPeocount);
                 }
                 else if (txtCarType.Text == "小型客车" &&
                     int.Parse(txtPassPeocount.Text) > 9)
                 {
                     msg = "小型客车核定载客为小于等于9人";
-                    textBoxFoucus(txtPassPeocount);
+                    textBoxFocus(txtPassPeocount);
                 }
                 else if (txtEmptyMass.Text == "" && mustInput == 2)
                 {
                     msg = "整备质量不能为空";
-                    textBoxFoucus(txtEmptyMass);
+                    textBoxFocus(txtEmptyMass);
                 }
                 else if (txtDisplacement.Text == "" &&
                     (mustInput == 3 || mustInput == 4))
                 {
                     msg = "排气量不能为空";
-                    textBoxFoucus(txtDisplacement);
+                    textBoxFocus(txtDisplacement);
                 }
                 else if (txtCarType.Text == "微型客车" &&
                     double.Parse(txtDisplacement.Text) > 1.0)
                 {
                     msg = "微型客车排气量不能大于1";
-                    textBoxFoucus(txtDisplacement);
+                    textBoxFocus(txtDisplacement);
                 }
                 else if (txtGainDate.Text == "")
                 {
@@ -384,7 +384,7 @@ namespace dorrevan
                     if (tms <= pms)
                     {
                         msg = "总质量必须大于核定载质量";
-                        textBoxFoucus(txtPassMass);
+                        textBoxFocus(txtPassMass);
                     }
                 }
 
@@ -406,18 +406,18 @@ namespace dorrevan
                 if (txtShipName.Text.Replace(" ", "") == "")
                 {
                     msg = "船舶名称不能为空";
-                    textBoxFoucus(txtShipName);
+                    textBoxFocus(txtShipName);
                 }
                 else if (txtShipPort.Text.Replace(" ", "") == "")
                 {
                     msg = "船籍港不能为空";
-                    textBoxFoucus(txtShipPort);
+                    textBoxFocus(txtShipPort);
                 }
                 else if (shipNum.IndexOf("CN") >= 0 && shipNum != "CN" &&
                     !new System.Text.RegularExpressions.Regex(regstr).IsMatch(shipNum))
                 {
                     msg = "船舶识别号CN后面为11位数字";
-                    textBoxFoucus(txtShipNum);
+                    textBoxFocus(txtShipNum);
                 }
                 else if (txtShipType.Text == "--请选择--")
                 {
@@ -427,17 +427,17 @@ namespace dorrevan
                 else if (txtNetTonnage.Text.Replace(" ", "") == "" && shipMustInput == 8)
                 {
                     msg = "净吨位不能为空";
-                    textBoxFoucus(txtNetTonnage);
+                    textBoxFocus(txtNetTonnage);
                 }
                 else if (txtPower.Text.Replace(" ", "") == "" && shipMustInput == 7)
                 {
                     msg = "马力不能为空";
-                    textBoxFoucus(txtPower);
+                    textBoxFocus(txtPower);
                 }
                 else if (txtLen.Text.Replace(" ", "") == "" && shipMustInput == 6)
                 {
                     msg = "长度不能为空";
-                    textBoxFoucus(txtLen);
+                    textBoxFocus(txtLen);
                 }
                 else if (txtGainDate2.Text == "")
                 {
@@ -506,7 +506,7 @@ namespace dorrevan
                     if (tt <= nt)
                     {
                         msg = "总吨位必须大于净吨位";
-                        textBoxFoucus(txtNetTonnage);
+                        textBoxFocus(txtNetTonnage);
                     }
                 }
 
@@ -523,7 +523,7 @@ namespace dorrevan
                 if (txtPayerCode.Text.Replace(" ", "") == "")
                 {
                     msg = "所有人纳税编码不能为空";
-                    textBoxFoucus(txtPayerCode);
+                    textBoxFocus(txtPayerCode);
                 }
                 else
                 {
@@ -545,7 +545,7 @@ namespace dorrevan
                 txtFrameNum.Text != txtFrameNum1.Text)
             {
                 msg = "两次输入的车架号不相同";
-                textBoxFoucus(txtFrameNum);
+                textBoxFocus(txtFrameNum);
                 MessageBox.Show(msg);
                 return false;
             }
@@ -553,7 +553,7 @@ namespace dorrevan
                 txtEngineNum.Text != txtEngineNum1.Text)
             {
                 msg = "两次输入的发动机号不相同";
-                textBoxFoucus(txtEngineNum);
+                textBoxFocus(txtEngineNum);
                 MessageBox.Show(msg);
                 return false;
             }
@@ -576,17 +576,17 @@ namespace dorrevan
                 if (DAO.hasIllegalChar(txtCarNum.Text))
                 {
                     msg = "车牌号码不合法";
-                    textBoxFoucus(txtCarNum);
+                    textBoxFocus(txtCarNum);
                 }
                 else if (DAO.hasIllegalChar(txtEngineNum.Text))
                 {
                     msg = "发动机号码不合法";
-                    textBoxFoucus(txtEngineNum);
+                    textBoxFocus(txtEngineNum);
                 }
                 else if (DAO.hasIllegalChar(txtFrameNum.Text))
                 {
                     msg = "车辆识别代号/车架号不合法";
-                    textBoxFoucus(txtFrameNum);
+                    textBoxFocus(txtFrameNum);
                 }
                 if (msg == "")
                     msg = validatePhoneTel(txtUserPhoneTel);
@@ -596,17 +596,17 @@ namespace dorrevan
                 if (DAO.hasIllegalChar(txtShipName.Text))
                 {
                     msg = "船舶名称不合法";
-                    textBoxFoucus(txtShipName);
+                    textBoxFocus(txtShipName);
                 }
                 else if (DAO.hasIllegalChar(txtShipPort.Text))
                 {
                     msg = "船籍港不合法";
-                    textBoxFoucus(txtShipPort);
+                    textBoxFocus(txtShipPort);
                 }
                 else if (DAO.hasIllegalChar(txtShipNum.Text))
                 {
                     msg = "船舶识别号不合法";
-                    textBoxFoucus(txtShipNum);
+                    textBoxFocus(txtShipNum);
                 }
                 if (msg == "")
                     msg = validatePhoneTel(txtUserPhoneTel2);
@@ -616,19 +616,19 @@ namespace dorrevan
                 if (DAO.hasIllegalChar(txtPayerCode.Text))
                 {
                     msg = "所有人纳税编码不合法";
-                    textBoxFoucus(txtPayerCode);
+                    textBoxFocus(txtPayerCode);
                 }
                 else if (DAO.hasIllegalChar(txtPayerName.Text))
                 {
                     msg = "所有人名称不合法";
-                    textBoxFoucus(txtPayerName);
+                    textBoxFocus(txtPayerName);
                 }
                 // This is a separate if rather than an else-if, so an invalid old code overwrites
                 // any message set above it and takes the focus.
                 if (DAO.hasIllegalChar(txtPayerCodeOld.Text))
                 {
                     msg = "所有人旧编码不合法";
-                    textBoxFoucus(txtPayerCodeOld);
+                    textBoxFocus(txtPayerCodeOld);
                 }
                 if (msg == "")
                     msg = validatePhoneTel(txtContactTel);
@@ -652,7 +652,7 @@ namespace dorrevan
                 !new Regex(p3).IsMatch(PhoneTel))
             {
                 msg = "联系电话无效";
-                textBoxFoucus(txtPhoneTel);
+                textBoxFocus(txtPhoneTel);
             }
             return msg;
         }
@@ -676,7 +676,7 @@ namespace dorrevan
                         txtEngineNum.Text))
                     {
                         msg = "该车辆识别代号/车架号和发动机号已存在";
-                        textBoxFoucus(txtFrameNum);
+                        textBoxFocus(txtFrameNum);
                     }
                 }
                 else
@@ -687,7 +687,7 @@ namespace dorrevan
                         txtEngineNum.Text, txtCarNum.Text))
                     {
                         msg = "该车辆识别代号/车架号和发动机号已存在";
-                        textBoxFoucus(txtFrameNum);
+                        textBoxFocus(txtFrameNum);
                     }
                 }
             }
@@ -699,7 +699,7 @@ namespace dorrevan
                         dao.isExists("shipNum", txtShipNum.Text))
                     {
                         msg = "该船舶识别号已存在";
-                        textBoxFoucus(txtShipNum);
+                        textBoxFocus(txtShipNum);
                     }
                 }
                 else
@@ -709,7 +709,7 @@ namespace dorrevan
                       "shipName", txtShipName.Text))
                     {
                         msg = "该船舶识别号已存在";
-                        textBoxFoucus(txtShipNum);
+                        textBoxFocus(txtShipNum);
                     }
                 }
             }
@@ -724,7 +724,7 @@ namespace dorrevan
             return false;
         }
 
-        private void textBoxFoucus(TextBox txtBox)
+        private void textBoxFocus(TextBox txtBox)
         {
             txtBox.Focus();
             txtBox.SelectAll();

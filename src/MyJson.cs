@@ -87,7 +87,7 @@ namespace dorrevan
             {
                 object val = field.GetValue(obj);
                 if(check(field.Name,val))
-                    appendJOSNString(field, val, items).Append(",");
+                    appendJSONString(field, val, items).Append(",");
             }
             return "{"+items.Remove(items.Length - 1, 1).ToString()+"}";
         }
@@ -106,7 +106,7 @@ namespace dorrevan
                 return value.ToString() !="" && value.ToString() != "0";
         }
 
-        private static StringBuilder appendJOSNString(FieldInfo field, object value, StringBuilder buffer)
+        private static StringBuilder appendJSONString(FieldInfo field, object value, StringBuilder buffer)
         {
             string fieldName = field.Name;
             buffer.Append(sq + fieldName + sq + ":");
