@@ -37,7 +37,7 @@ namespace dorrevan
          */
         private void 报盘文件导入BToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            exportDataFlag = false;
+            importDatabaseFlag = false;
             openFileDialog1.Title = "报盘文件导入";
             openFileDialog1.Multiselect = false;
             openFileDialog1.FileName = "";
@@ -50,7 +50,7 @@ namespace dorrevan
          */
         private void 导入IToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            exportDataFlag = true;
+            importDatabaseFlag = true;
             openFileDialog1.Title = "导入数据库";
             openFileDialog1.Multiselect = false;
             openFileDialog1.FileName = "";
@@ -63,11 +63,11 @@ namespace dorrevan
          */
         private void openFileDialog1_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // exportDataFlag is set by the menu that opened the dialog: false means a filing file
-            // import, true means a database restore. Both menus share this single handler.
-            if (!exportDataFlag)
+            // importDatabaseFlag is set by the menu that opened the dialog: false means a filing
+            // file import, true means a database restore. Both menus share this single handler.
+            if (!importDatabaseFlag)
             {
-                exportBaopanData(openFileDialog1.OpenFile());
+                importBaopanData(openFileDialog1.OpenFile());
             }
             else
             {

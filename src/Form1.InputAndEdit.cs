@@ -711,7 +711,7 @@ namespace dorrevan
                                 return;
                             }
                             //插入
-                            bool bl = dao.update(dao.getCarUpdateSql(addCar()));
+                            bool bl = dao.update(dao.getCarUpdateSql(getCarFromTextBox()));
                             blCarUpdate = bl;
                             if (bl)
                             {
@@ -737,7 +737,7 @@ namespace dorrevan
                         if (dr == DialogResult.Yes)
                         {
                             //插入
-                            bool bl = dao.update(dao.getCarAddSql(addCar()));
+                            bool bl = dao.update(dao.getCarAddSql(getCarFromTextBox()));
                             if (bl)
                             {
                                 MessageBox.Show("添加成功!");
@@ -754,7 +754,7 @@ namespace dorrevan
             }
         }
 
-        private TVehicleInfoTemp addCar()
+        private TVehicleInfoTemp getCarFromTextBox()
         {
             TVehicleInfoTemp ua = new TVehicleInfoTemp();
             if (vehicleId != 0)
@@ -806,7 +806,7 @@ namespace dorrevan
                                 textBoxFocus(txtShipName);
                                 return;
                             }
-                            bool bl = dao.update(dao.getShipUpdateSql(addShip()));
+                            bool bl = dao.update(dao.getShipUpdateSql(getShipFromTextBox()));
                             blShipUpdate = bl;
                             if (bl)
                             {
@@ -832,7 +832,7 @@ namespace dorrevan
                         if (dr == DialogResult.Yes)
                         {
                             //插入
-                            bool bl = dao.update(dao.getShipAddSql(addShip()));
+                            bool bl = dao.update(dao.getShipAddSql(getShipFromTextBox()));
 
                             if (bl)
                             {

@@ -31,7 +31,7 @@ namespace dorrevan
         private bool isLoadMingxi = false;
         private bool blCarUpdate = false;
         private bool blShipUpdate = false;
-        private bool exportDataFlag = false;
+        private bool importDatabaseFlag = false;
         private bool keyDownFlag = true;
         private bool isDataGridView1 = true;
         private bool isGo = true;

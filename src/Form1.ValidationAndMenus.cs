@@ -15,10 +15,10 @@ namespace dorrevan
           
        
         /// <summary>
-        /// 添加船舶
+        /// 由输入框生成船舶信息
         /// </summary>
         /// <returns></returns>
-        private TVehicleInfoTemp addShip()
+        private TVehicleInfoTemp getShipFromTextBox()
         {
             // Builds the ship record from the form fields; callers are expected to have passed
             // validateData(2) first, since the date and number parses here throw on text that does

@@ -356,7 +356,7 @@ namespace dorrevan
      * 导入报盘数据
      * stream:文件流
      */
-        private void exportBaopanData(Stream sr)
+        private void importBaopanData(Stream sr)
         {
             // Reads the whole stream in a single Read call, assuming that call fills the buffer.
             byte[] buffer = new byte[sr.Length];

@@ -112,7 +112,7 @@ namespace dorrevan.Tests
         /// </summary>
         public static void Open(Form1 form, bool database, string path)
         {
-            form.GetType().GetField("exportDataFlag", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, database);
+            form.GetType().GetField("importDatabaseFlag", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, database);
             Get<OpenFileDialog>(form, "openFileDialog1").FileName = path;
             Call(form, "openFileDialog1_FileOk", null, new System.ComponentModel.CancelEventArgs());
         }
