@@ -6,7 +6,7 @@ namespace dorrevan
     static class Config
     {
         // 数字显示格式
-        public static string F = "0.00";
+        public static string NumberFormat = "0.00";
 
         // 用户设置，启动时从 UserConfig 读取，退出时写回
         public static Color BaopanColor;
@@ -24,7 +24,7 @@ namespace dorrevan
 
         public static string DateTimeMin = DateTime.MinValue.ToString("yyyyMMddHHmmss");
 
-        public static string DatePassword = "";
+        public static string DatabasePassword = "";
 
         // XP 用 Jet 4.0，其他系统用 ACE 12.0
         public static string XP = "5.1";

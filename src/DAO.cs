@@ -18,7 +18,7 @@ namespace dorrevan
         public DAO()
         { 
             string s = "Data Source=" + Application.StartupPath + "/dorrevan.accdb" + 
-                    ";Jet OLEDB:Database Password=" + Config.DatePassword; 
+                    ";Jet OLEDB:Database Password=" + Config.DatabasePassword; 
             if (Config.SysVersion == Config.XP)
             {
                 conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;" + s);

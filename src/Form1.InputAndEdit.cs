@@ -398,7 +398,7 @@ namespace dorrevan
             double d;
             double.TryParse(txt.Text, out d);
 
-            txt.Text = d != 0 ? d.ToString(Config.F) : "";
+            txt.Text = d != 0 ? d.ToString(Config.NumberFormat) : "";
         }
 
         private void txt_float_Enter(object sender, EventArgs e)
@@ -559,10 +559,10 @@ namespace dorrevan
                 this.txtFuelType.SelectedIndex = 0;
             }
             this.txtPassPeocount.Text = v.PassPeocount != 0 ? "" + v.PassPeocount : "";
-            this.txtTotalMass.Text = v.TotalMass != 0 ? v.TotalMass.ToString(Config.F) : "";
-            this.txtPassMass.Text = v.PassMass != 0 ? v.PassMass.ToString(Config.F) : "";
-            this.txtEmptyMass.Text = v.EmptyMass != 0 ? v.EmptyMass.ToString(Config.F) : "";
-            this.txtDisplacement.Text = v.Displacement != 0 ? v.Displacement.ToString(Config.F) : "";
+            this.txtTotalMass.Text = v.TotalMass != 0 ? v.TotalMass.ToString(Config.NumberFormat) : "";
+            this.txtPassMass.Text = v.PassMass != 0 ? v.PassMass.ToString(Config.NumberFormat) : "";
+            this.txtEmptyMass.Text = v.EmptyMass != 0 ? v.EmptyMass.ToString(Config.NumberFormat) : "";
+            this.txtDisplacement.Text = v.Displacement != 0 ? v.Displacement.ToString(Config.NumberFormat) : "";
             this.txtGainDate.Text = v.GainDate;
             this.txtUseName.Text = v.UseName;
             this.txtUserPhoneTel.Text = v.UserPhoneTel;
@@ -590,10 +590,10 @@ namespace dorrevan
             this.txtShipType.SelectedValue = v.ShipType;
             this.txtRebuildDate.Text = v.RebuildDate;
             this.txtGainDate2.Text = v.GainDate;
-            this.txtNetTonnage.Text = v.NetTonnage != 0 ? v.NetTonnage.ToString(Config.F) : "";
-            this.txtTotalTonnage.Text = v.TotalTonnage != 0 ? v.TotalTonnage.ToString(Config.F) : "";
-            this.txtPower.Text = v.Power != 0 ? v.Power.ToString(Config.F) : "";
-            this.txtLen.Text = v.Len != 0 ? v.Len.ToString(Config.F) : "";
+            this.txtNetTonnage.Text = v.NetTonnage != 0 ? v.NetTonnage.ToString(Config.NumberFormat) : "";
+            this.txtTotalTonnage.Text = v.TotalTonnage != 0 ? v.TotalTonnage.ToString(Config.NumberFormat) : "";
+            this.txtPower.Text = v.Power != 0 ? v.Power.ToString(Config.NumberFormat) : "";
+            this.txtLen.Text = v.Len != 0 ? v.Len.ToString(Config.NumberFormat) : "";
             this.txtUseName2.Text = v.UseName;
             this.txtUserPhoneTel2.Text = v.UserPhoneTel;
             this.txtRemark2.Text = v.Remark;

@@ -192,9 +192,9 @@ namespace dorrevan
                 dataGridView1.Rows.Add(i++, TVI.IsSelect, TVI.CarNum, TVI.EngineNum, TVI.FrameNum, carTypeStr,
                     TVI.CreateTime,
                     TVI.UseNature == "01" ? "运营" : "非运营", fuelTypeStr, TVI.PassPeocount != 0 ? TVI.PassPeocount.ToString() : "",
-                    TVI.Displacement != 0 ? TVI.Displacement.ToString(Config.F) : "",
-                    TVI.TotalMass != 0 ? TVI.TotalMass.ToString(Config.F) : "", TVI.PassMass != 0 ? TVI.PassMass.ToString(Config.F) : "",
-                    TVI.EmptyMass != 0 ? TVI.EmptyMass.ToString(Config.F) : "", TVI.GainDate, TVI.UseName, TVI.UserPhoneTel, TVI.Remark);
+                    TVI.Displacement != 0 ? TVI.Displacement.ToString(Config.NumberFormat) : "",
+                    TVI.TotalMass != 0 ? TVI.TotalMass.ToString(Config.NumberFormat) : "", TVI.PassMass != 0 ? TVI.PassMass.ToString(Config.NumberFormat) : "",
+                    TVI.EmptyMass != 0 ? TVI.EmptyMass.ToString(Config.NumberFormat) : "", TVI.GainDate, TVI.UseName, TVI.UserPhoneTel, TVI.Remark);
                 int k = dataGridView1.RowCount - 1;
                 // The database id is stored in the plate/ship-name cell's Tag; refreshEdit and the
                 // header click read it back from column 2.
@@ -243,10 +243,10 @@ namespace dorrevan
                 }
                 dataGridView2.Rows.Add(i++, TVI.IsSelect, TVI.ShipName, TVI.ShipPort, TVI.ShipNum, shipTypeStr,
                     TVI.CreateTime,
-                    TVI.TotalTonnage != 0 ? TVI.TotalTonnage.ToString(Config.F) : "",
-                    TVI.NetTonnage != 0 ? TVI.NetTonnage.ToString(Config.F) : "",
-                    TVI.Power != 0 ? TVI.Power.ToString(Config.F) : "",
-                    TVI.Len != 0 ? TVI.Len.ToString(Config.F) : "",
+                    TVI.TotalTonnage != 0 ? TVI.TotalTonnage.ToString(Config.NumberFormat) : "",
+                    TVI.NetTonnage != 0 ? TVI.NetTonnage.ToString(Config.NumberFormat) : "",
+                    TVI.Power != 0 ? TVI.Power.ToString(Config.NumberFormat) : "",
+                    TVI.Len != 0 ? TVI.Len.ToString(Config.NumberFormat) : "",
                     TVI.GainDate, TVI.RebuildDate, TVI.UseName, TVI.UserPhoneTel, TVI.Remark);
                 int k = dataGridView2.RowCount - 1;
                 dataGridView2[2, k].Tag = TVI.Id;
