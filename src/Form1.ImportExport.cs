@@ -80,8 +80,8 @@ namespace dorrevan
                     byte[] byt = new byte[4];
                     stream.Read(byt, 0, 4);
                     stream.Close();
-                    int nn = FileOperation.toInt(byt);
-                    if (nn != 256)
+                    int header = FileOperation.toInt(byt);
+                    if (header != 256)
                     {
                         throw new Exception();
                     }
@@ -228,15 +228,15 @@ namespace dorrevan
             // An empty count box counts as 0, but any other non-numeric text makes int.Parse throw;
             // an offset box that holds no plain number, such as a phone number, counts as 0.
             // txtRemark holds the record count and txtUserPhoneTel the starting offset.
-            int num = txtRemark.Text == "" ? 0 : int.Parse(txtRemark.Text);
-            int num2;
-            int.TryParse(txtUserPhoneTel.Text, out num2);
+            int count = txtRemark.Text == "" ? 0 : int.Parse(txtRemark.Text);
+            int offset;
+            int.TryParse(txtUserPhoneTel.Text, out offset);
             string gainDate = txtGainDate.Text;
             string userName = txtUseName.Text;
             List<TVehicleInfoTemp> carList = new List<TVehicleInfoTemp>();
-            // Serial numbers run from num2 + 1 to num2 + num. For example, num = 3 and num2 = 10
-            // give 11, 12 and 13. If num is 0, the list is empty.
-            for (int i = 1 + num2; i <= num2 + num; i++)
+            // Serial numbers run from offset + 1 to offset + count. For example, count = 3 and
+            // offset = 10 give 11, 12 and 13. If count is 0, the list is empty.
+            for (int i = 1 + offset; i <= offset + count; i++)
             {
                 TVehicleInfoTemp car = new TVehicleInfoTemp();
                 // The serial is padded so that prefix and serial together take 7 characters. With

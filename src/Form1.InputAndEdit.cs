@@ -421,12 +421,12 @@ namespace dorrevan
         //半角、全角转换
         public static char toDBC(char value)//半角、全角转换
         {
-            string cortr1 = "ａｂｃｄｅｆｇｈｉｊｋｌｍｎｏｐｑｒｓｔｕｖｗｘｙｚＡＢＣＤＥＦＧＨＩＪＫＬＭＮＯＰＱＲＳＴＵＶＷＸＹＺ０１２３４５６７８９·～！＠＃￥％＆×（）－＝＋【】｛｝＼｜；：‘’“”，。《》、？｀～！＠＃＄％＆＊（）－＝＋［］｛｝＼｜；：＇＂，．＜＞／？";
-            string cortr2 = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789`~!@#$%&*()-=+[]{}\\|;:''\"\",.<>/?`~!@#$%&*()-=+[]{}\\|;:'\",.<>/?" ;
-            int idx = cortr1.IndexOf(value);
+            string fullWidth = "ａｂｃｄｅｆｇｈｉｊｋｌｍｎｏｐｑｒｓｔｕｖｗｘｙｚＡＢＣＤＥＦＧＨＩＪＫＬＭＮＯＰＱＲＳＴＵＶＷＸＹＺ０１２３４５６７８９·～！＠＃￥％＆×（）－＝＋【】｛｝＼｜；：‘’“”，。《》、？｀～！＠＃＄％＆＊（）－＝＋［］｛｝＼｜；：＇＂，．＜＞／？";
+            string halfWidth = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789`~!@#$%&*()-=+[]{}\\|;:''\"\",.<>/?`~!@#$%&*()-=+[]{}\\|;:'\",.<>/?" ;
+            int idx = fullWidth.IndexOf(value);
             if (idx !=-1)
             {
-                return cortr2.ToCharArray()[idx];
+                return halfWidth.ToCharArray()[idx];
             }
             else return value;
         }
@@ -610,13 +610,13 @@ namespace dorrevan
                 if (dataGridView1.SelectedRows.Count == 0)
                     return;
                 string id = this.dataGridView1.SelectedRows[0].Cells[2].Tag.ToString();
-                List<TVehicleInfoTemp> ua = this.dao.findTVehicleInfoTempList("id = " + id);
-                if (ua.Count > 0)
+                List<TVehicleInfoTemp> list = this.dao.findTVehicleInfoTempList("id = " + id);
+                if (list.Count > 0)
                 {
                     this.tabControl1.SelectedIndex = 1;
                     radioButton3.Checked = true;
-                    this.loadCarToTextBox(ua[0]);
-                    vehicleId = ua[0].Id;
+                    this.loadCarToTextBox(list[0]);
+                    vehicleId = list[0].Id;
                     this.txtCarNum.Focus();
                 }
             }
@@ -625,13 +625,13 @@ namespace dorrevan
                 if (dataGridView2.SelectedRows.Count == 0)
                     return;
                 string id = this.dataGridView2.SelectedRows[0].Cells[2].Tag.ToString();
-                List<TVehicleInfoTemp> ua = this.dao.findTVehicleInfoTempList("id = " + id);
-                if (ua.Count > 0)
+                List<TVehicleInfoTemp> list = this.dao.findTVehicleInfoTempList("id = " + id);
+                if (list.Count > 0)
                 {
                     this.tabControl1.SelectedIndex = 1;
                     radioButton4.Checked = true;
-                    this.loadShipToTextBox(ua[0]);
-                    vehicleId = ua[0].Id;
+                    this.loadShipToTextBox(list[0]);
+                    vehicleId = list[0].Id;
                     this.txtShipName.Focus();
                 }
             }
@@ -674,16 +674,16 @@ namespace dorrevan
             tabControl1.SelectedIndex = 2;
             tabControl1.Focus();
             loadListMessage(false);
-            List<TVehicleInfoTemp> ua = dao.baopanFileLogMingxi(mingxi);
-            loadCarList(ua, true);
+            List<TVehicleInfoTemp> list = dao.baopanFileLogMingxi(mingxi);
+            loadCarList(list, true);
         }
         public void loadBaopanFileLogShip(string mingxi)
         {
             tabControl1.SelectedIndex = 2;
             tabControl1.Focus();
             loadListMessage(false);
-            List<TVehicleInfoTemp> ua = dao.baopanFileLogMingxi(mingxi);
-            loadShipList(ua, true);
+            List<TVehicleInfoTemp> list = dao.baopanFileLogMingxi(mingxi);
+            loadShipList(list, true);
         }
 
 
@@ -703,8 +703,8 @@ namespace dorrevan
                         DialogResult dr = MessageBox.Show("确认更新吗？", "确认", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         if (dr == DialogResult.Yes)
                         {
-                            List<TVehicleInfoTemp> ua = dao.findTVehicleInfoTempList("carNum = '" + txtCarNum.Text.Replace("'", "''") + "'");
-                            if(ua.Count > 0 && ua[0].Id != vehicleId)
+                            List<TVehicleInfoTemp> list = dao.findTVehicleInfoTempList("carNum = '" + txtCarNum.Text.Replace("'", "''") + "'");
+                            if(list.Count > 0 && list[0].Id != vehicleId)
                             {
                                 MessageBox.Show("更新失败! 该车牌号已存在");
                                 textBoxFocus(txtCarNum);
@@ -756,35 +756,35 @@ namespace dorrevan
 
         private TVehicleInfoTemp getCarFromTextBox()
         {
-            TVehicleInfoTemp ua = new TVehicleInfoTemp();
+            TVehicleInfoTemp tvi = new TVehicleInfoTemp();
             if (vehicleId != 0)
             {
-                ua.Id = vehicleId;
+                tvi.Id = vehicleId;
             }
-            ua.CarNum = this.txtCarNum.Text.Replace(" ", "");
+            tvi.CarNum = this.txtCarNum.Text.Replace(" ", "");
 
-            ua.EngineNum = this.txtEngineNum.Text.Replace(" ", "");
-            ua.FrameNum = this.txtFrameNum.Text.Replace(" ", "");
+            tvi.EngineNum = this.txtEngineNum.Text.Replace(" ", "");
+            tvi.FrameNum = this.txtFrameNum.Text.Replace(" ", "");
             if (txtFuelType.Text != "--请选择--")
             {
-                ua.FuelType = txtFuelType.SelectedValue.ToString();
+                tvi.FuelType = txtFuelType.SelectedValue.ToString();
             }
-            ua.CarType = txtCarType.SelectedValue.ToString();
-            ua.PassPeocount = long.Parse("0" + this.txtPassPeocount.Text.Replace(" ", ""));
-            ua.TotalMass = double.Parse("0" + this.txtTotalMass.Text.Replace(" ", ""));
-            ua.PassMass = double.Parse("0" + this.txtPassMass.Text.Replace(" ", ""));
-            ua.EmptyMass = double.Parse("0" + this.txtEmptyMass.Text.Replace(" ", ""));
-            ua.Displacement = double.Parse("0" + this.txtDisplacement.Text.Replace(" ", ""));
+            tvi.CarType = txtCarType.SelectedValue.ToString();
+            tvi.PassPeocount = long.Parse("0" + this.txtPassPeocount.Text.Replace(" ", ""));
+            tvi.TotalMass = double.Parse("0" + this.txtTotalMass.Text.Replace(" ", ""));
+            tvi.PassMass = double.Parse("0" + this.txtPassMass.Text.Replace(" ", ""));
+            tvi.EmptyMass = double.Parse("0" + this.txtEmptyMass.Text.Replace(" ", ""));
+            tvi.Displacement = double.Parse("0" + this.txtDisplacement.Text.Replace(" ", ""));
 
-            ua.GainDate = DateTime.Parse(this.txtGainDate.Text.Replace(" ", "")).ToString("yyyy-MM-dd");
+            tvi.GainDate = DateTime.Parse(this.txtGainDate.Text.Replace(" ", "")).ToString("yyyy-MM-dd");
 
-            ua.UseName = this.txtUseName.Text.Trim();
-            ua.UserPhoneTel = this.txtUserPhoneTel.Text.Replace(" ", "");
-            ua.UseNature = radioButton1.Checked ? "01" : "02";
-            ua.Remark = this.txtRemark.Text.Replace(" ", "");
+            tvi.UseName = this.txtUseName.Text.Trim();
+            tvi.UserPhoneTel = this.txtUserPhoneTel.Text.Replace(" ", "");
+            tvi.UseNature = radioButton1.Checked ? "01" : "02";
+            tvi.Remark = this.txtRemark.Text.Replace(" ", "");
 
-            ua.CreateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            return ua;
+            tvi.CreateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            return tvi;
         }
         
         private void button2_Click(object sender, EventArgs e)
@@ -799,8 +799,8 @@ namespace dorrevan
                         DialogResult dr = MessageBox.Show("确认更新吗？", "确认", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         if (dr == DialogResult.Yes)
                         {
-                            List<TVehicleInfoTemp> ua = dao.findTVehicleInfoTempList("shipName = '" + txtShipName.Text.Replace("'", "''") + "'");
-                            if (ua.Count > 0 && ua[0].Id != vehicleId)
+                            List<TVehicleInfoTemp> list = dao.findTVehicleInfoTempList("shipName = '" + txtShipName.Text.Replace("'", "''") + "'");
+                            if (list.Count > 0 && list[0].Id != vehicleId)
                             {
                                 MessageBox.Show("更新失败! 该船舶名称已存在");
                                 textBoxFocus(txtShipName);

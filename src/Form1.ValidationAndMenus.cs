@@ -757,16 +757,16 @@ namespace dorrevan
                 Config.NowTime = DateTime.Now;
                 // '*' and the other removed characters are not allowed in Windows file names, so
                 // they are stripped before the default file name is built.
-                string str1 = payer.PayerCode.Replace("*", "");
-                string str2 = "";
+                string payerCode = payer.PayerCode.Replace("*", "");
+                string payerName = "";
                 if (payer.PayerName != null && payer.PayerName != "")
                 {
-                    str2 = payer.PayerName.Replace("*", "")
+                    payerName = payer.PayerName.Replace("*", "")
                         .Replace("<", "").Replace(">", "")
                         .Replace("|", "").Replace(":", "").Replace("?", "");
                 }
 
-                saveFileDialog1.FileName = (str2 == "" ? str1 : str2) + "_" +
+                saveFileDialog1.FileName = (payerName == "" ? payerCode : payerName) + "_" +
                     Config.NowTime.ToString("yyMMddHHmmss");
                 saveFileDialog1.ShowDialog();
             }

@@ -375,11 +375,11 @@ namespace dorrevan
             // hex string, and the payload starts at offset 92. A file shorter than 92 characters
             // throws rather than being rejected.
             string messageContent = content.Substring(92, content.Length - 92);
-            string est = content.Substring(1, 32);
+            string storedMd5 = content.Substring(1, 32);
             // The payload is hashed again and compared with the stored 32-character MD5; any
             // mismatch means the file was altered or truncated, and nothing is imported.
-            string eContent = FileOperation.encryptMd5String(messageContent);
-            if (est != eContent)
+            string contentMd5 = FileOperation.encryptMd5String(messageContent);
+            if (storedMd5 != contentMd5)
             {
                 MessageBox.Show("数据已损坏");
                 return;
@@ -392,11 +392,11 @@ namespace dorrevan
                 // An item with a non-empty carNum is treated as a car and deduplicated by plate;
                 // anything else is treated as a ship and deduplicated by shipName, so repeated
                 // imports of the same file add nothing new.
-                bool c = TV.CarNum != null && TV.CarNum != "";
+                bool isCar = TV.CarNum != null && TV.CarNum != "";
                 // Duplicates are only checked against the database, not within the same file, so
                 // two equal entries in one file are both added.
-                bool b = dao.isExists(c ? "carNum" : "shipName", c ? TV.CarNum : TV.ShipName);
-                if (!b)
+                bool exists = dao.isExists(isCar ? "carNum" : "shipName", isCar ? TV.CarNum : TV.ShipName);
+                if (!exists)
                 {
                     list.Add(TV);
                 }
