@@ -282,28 +282,28 @@ namespace dorrevan
         {
             string s = "select count(*) from TVehicleInfoTemp where isDelete = 0 and " + name + "='" + escapeSql(value) + "'";
             int count = int.Parse(getDS(s).Tables[0].Rows[0][0].ToString());
-            return count == 0 ? false : true;
+            return count != 0;
         }
 
         public bool isExists(string name, string value, string name1, string value1)
         {
             string s = "select count(*) from TVehicleInfoTemp where isDelete = 0 and " + name + "='" + escapeSql(value) + "' and " + name1 + "<>'" + escapeSql(value1) + "'";
             int count = int.Parse(getDS(s).Tables[0].Rows[0][0].ToString());
-            return count == 0 ? false : true;
+            return count != 0;
         }
 
         public bool isExistsFrameNumAndEngineNum(string frameNum, string engineNum)
         {
             string s = "select count(*) from TVehicleInfoTemp where isDelete = 0 and frameNum='" + escapeSql(frameNum) + "' and engineNum='" + escapeSql(engineNum) + "'";
             int count = int.Parse(getDS(s).Tables[0].Rows[0][0].ToString());
-            return count == 0 ? false : true;
+            return count != 0;
         }
 
         public bool isExistsFrameNumAndEngineNum(string frameNum, string engineNum, string carNum)
         {
             string s = "select count(*) from TVehicleInfoTemp where isDelete = 0 and frameNum='" + escapeSql(frameNum) + "' and engineNum='" + escapeSql(engineNum) + "' and carNum <>'" + escapeSql(carNum) + "'";
             int count = int.Parse(getDS(s).Tables[0].Rows[0][0].ToString());
-            return count == 0 ? false : true;
+            return count != 0;
         }
 
         public List<TVehicleInfoTemp> findTVehicleInfoTempList(string where)

@@ -166,12 +166,12 @@ namespace dorrevan
         /// <param name="e"></param>
         private void copy_KeyDown(object sender, KeyEventArgs e)
         {
-            keyDownFlag = !(e.Control && e.KeyCode == Keys.C) ? true : false;
+            keyDownFlag = !(e.Control && e.KeyCode == Keys.C);
         }
 
         private void copy_cut_paste_KeyDown(object sender, KeyEventArgs e)
         {
-            keyDownFlag = !(e.Control && (e.KeyCode == Keys.C || e.KeyCode == Keys.X || e.KeyCode == Keys.V)) ? true : false;
+            keyDownFlag = !(e.Control && (e.KeyCode == Keys.C || e.KeyCode == Keys.X || e.KeyCode == Keys.V));
         }
 
         //验证数字小数.
@@ -198,10 +198,7 @@ namespace dorrevan
         {
             if (!txt_Enter_KeyPress(e))
             {
-                if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == (char)8)
-                {
-                }
-                else
+                if (!((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == (char)8))
                 {
                     e.Handled = true;
                 }
@@ -212,7 +209,6 @@ namespace dorrevan
         {
             if (!txt_Enter_KeyPress(e))
             {
-                TextBox txt = sender as TextBox;
                 if (e.KeyChar >= 'a' && e.KeyChar <= 'z')
                 {
                     e.KeyChar = (char)(e.KeyChar - 32);
@@ -364,11 +360,10 @@ namespace dorrevan
         //用于“按回车键自动跳到下一个控件上面”的事件.
         private void txt_Enter_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (txt_Enter_KeyPress(e))
+            if (!txt_Enter_KeyPress(e))
             {
-
+                this.txt_copy_KeyPress(e);
             }
-            else this.txt_copy_KeyPress(e);
         }
 
         private bool txt_Enter_KeyPress(KeyPressEventArgs e)
@@ -460,11 +455,7 @@ namespace dorrevan
 
         private void selectEnabled(bool bl)
         {
-            if (thWait != null && thWait.ThreadState != System.Threading.ThreadState.Stopped)
-            {
-
-            }
-            else
+            if (thWait == null || thWait.ThreadState == System.Threading.ThreadState.Stopped)
             {
                 导出为EToolStripMenuItem.Enabled =
                 excel文件XToolStripMenuItem.Enabled =

@@ -92,7 +92,7 @@ namespace dorrevan
                     TVehicleTaxpayer tvt = new TVehicleTaxpayer(txtPayerName.Text.Trim(), txtPayerCode.Text.Replace(" ", ""), txtContactTel.Text.Replace(" ", ""), txtPayerCodeOld.Text.Replace(" ", ""));
 
                     //纳税人表
-                    string sql = dao.getAddOrUpdatePayerSql(tvt, (payer == null) ? true : false);
+                    string sql = dao.getAddOrUpdatePayerSql(tvt, payer == null);
 
                     bool blFlag = dao.update(sql);
                     if (blFlag)
@@ -254,7 +254,7 @@ namespace dorrevan
             //1 车辆
             if (flag == 1)
             {
-                #region 1
+                #region 车辆
                 //校验车牌号码
                 string carNum = txtCarNum.Text.Replace(" ", "");
                 // A plate that starts with "粤A" plus further characters must be exactly 7
@@ -367,7 +367,7 @@ namespace dorrevan
                             txtGainDate.Focus();
                         }
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         msg = "取得所权日期无效";
                         txtGainDate.Focus();
@@ -397,7 +397,7 @@ namespace dorrevan
 
             else if (flag == 2)
             {
-                #region 2
+                #region 船舶
                 string shipNum = txtShipNum.Text.Replace(" ", "");
                 // Matches either "CN" alone or "CN" followed by exactly 11 digits. Identifiers
                 // that do not contain "CN" at all are not checked by this rule.
@@ -461,7 +461,7 @@ namespace dorrevan
                             txtGainDate2.Focus();
                         }
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         msg = "取得所权日期无效";
                         txtGainDate2.Focus();
@@ -487,7 +487,7 @@ namespace dorrevan
                                 txtRebuildDate.Focus();
                             }
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
                             msg = "改建日期无效";
                             txtRebuildDate.Focus();
@@ -519,7 +519,7 @@ namespace dorrevan
 
             else if (flag == 3)
             {
-                #region 3
+                #region 所有人
                 if (txtPayerCode.Text.Replace(" ", "") == "")
                 {
                     msg = "所有人纳税编码不能为空";

@@ -578,7 +578,7 @@ namespace dorrevan
                 // The new state is the opposite of the clicked cell, and it is applied to every
                 // selected row, so a group of rows can be toggled at once. A null cell counts as
                 // unchecked.
-                bool flag = !(value != null && (bool)value == true);
+                bool flag = !(value != null && (bool)value);
                 string[] vIdArray = new string[dgv.SelectedRows.Count];
                 int i = 0;
                 foreach (DataGridViewRow dataGridViewRow in dgv.SelectedRows)
@@ -613,7 +613,7 @@ namespace dorrevan
                         object value = dataGridView[1, j].Value;
                         // The first checked row in either grid enables the selection actions and
                         // returns early; they are disabled only when none is checked.
-                        bool flag = value != null && (bool)value == true;
+                        bool flag = value != null && (bool)value;
                         if (flag)
                         {
                             selectEnabled(true);
@@ -755,7 +755,7 @@ namespace dorrevan
                     // If any row is unchecked the header click checks all rows; only when every
                     // row is already checked does it uncheck them. Null cells are counted as
                     // neither and are left as they are.
-                    if (value != null && (bool)value == false)
+                    if (value != null && !(bool)value)
                     {
                         flag = true;
                         break;

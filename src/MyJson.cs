@@ -156,7 +156,7 @@ namespace dorrevan
             char[] arr = s.ToCharArray();
             for (int i = 0; i < arr.Length; i++)
             {
-                char ch = (char)arr[i];
+                char ch = arr[i];
                 switch (ch)
                 {
                     case '\'':
